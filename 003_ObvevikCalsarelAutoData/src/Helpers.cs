@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using Welvovel.Core;
+using System.IO;
+using Welvovel.Core.Data;
+using System.Drawing;
+
+namespace Obvevik.Calsarel.Auto.Data
+{
+  public static class Helpers
+  {
+    public static string ImagetoString(Bitmap bm)
+    {
+      string result = string.Empty;
+      using (MemoryStream ms = new MemoryStream())
+      {
+          // JPEG is lossy and has no alpha channel, so a round trip through these helpers changes
+          // pixels and drops transparency.
+          bm.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+          result = Convert.ToBase64String(ms.ToArray());
+          ms.Close();
+      }
+      return result;
+        
+    }
+
+    public static Image StringtoImage(string mb)
+    {
+      // Text that is not valid Base64 throws FormatException here, before any image decoding.
+      byte[] bytes = Convert.FromBase64String(mb);
+      using (MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length))
+      {
+          return Image.FromStream(ms, true);
+      }
+      
+    }
+  }
+}

@@ -1,0 +1,12 @@
+using System;
+using Welvovel.Core.Interfaces;
+
+namespace Welvovel.Core
+{
+    public delegate void ChangedValueHandler(TBaseParameter sender);
+    public delegate void ChangingValueHandler(TBaseParameter sender, ChangingValueEventArgs e);
+    /// <summary>
+    /// The values O and B are used as they stand.
+    /// </summary>
+    public enum MaskType { None, Text, Number, Date, Time, DateTime, O, B }
+}

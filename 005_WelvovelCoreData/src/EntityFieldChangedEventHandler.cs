@@ -1,0 +1,5 @@
+namespace Welvovel.Core.Data
+{
+    /// <summary>Делегат обработчика события изменения значения колонки сущности</summary>
+    public delegate void EntityFieldChangedEventHandler(object sender, EntityFieldChangedEventArgs e);
+}

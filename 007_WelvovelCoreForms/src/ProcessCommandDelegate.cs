@@ -1,0 +1,9 @@
+using System;
+
+namespace Welvovel.Core.Forms
+{
+    /// <summary>
+    /// Plain handler for process commands; carries no command data.
+    /// </summary>
+    public delegate void ProcessCommandEventHandler(Object sender, EventArgs e);
+}
