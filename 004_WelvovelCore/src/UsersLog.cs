@@ -39,7 +39,7 @@ namespace Welvovel.Core
         /// запись ошибки в лог
         /// </summary>
         /// <param name="ex"></param>
-        public static void WriteLog(Exception ex)
+        public static void WriteLog(System.Exception ex)
         {
             // Only the first inner exception's message is logged, with empty brackets when there
             // is none; stack traces are not written.

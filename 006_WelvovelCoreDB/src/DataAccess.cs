@@ -89,7 +89,7 @@ namespace Welvovel.Core.DB
                 // InnerException.
                 throw new Exception("Ошибка подключения", ex);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 UsersLog.WriteLog(ex);
                 throw new Exception("Ошибка подключения", ex); 

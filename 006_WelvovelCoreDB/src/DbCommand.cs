@@ -464,6 +464,9 @@ namespace Welvovel.Core.DB
     {
         IN = 0,
         OUT = 1,
-        INOUT = 2
+        INOUT = 2,
+        Input = IN,
+        Output = OUT,
+        InputOutput = INOUT
     }
 }

@@ -129,7 +129,7 @@ namespace Welvovel.Core.Shell
                 }
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 MessageBox.Show(string.Format("Ошибка запуска приложения : {0} ({1})", item.ItemName, item.StartFrame), "Подключение сборки");
                 UsersLog.WriteLog(string.Format("Ошибка запуска приложения : {0} ({1})", item.ItemName, item.StartFrame));
