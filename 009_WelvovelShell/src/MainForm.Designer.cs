@@ -268,7 +268,8 @@ namespace Welvovel.Shell
             // 
             // FavoriteImages
             // 
-            this.FavoriteImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("FavoriteImages.ImageStream")));
+            this.FavoriteImages.ImageSize = new System.Drawing.Size(48, 48);
+            this.FavoriteImages.Images.Add(((System.Drawing.Image)(resources.GetObject("atom_48"))));
             this.FavoriteImages.TransparentColor = System.Drawing.Color.Transparent;
             this.FavoriteImages.Images.SetKeyName(0, "atom_48.png");
             // 

@@ -13,6 +13,7 @@ using System.Xml;
 using System.Data.SqlClient;
 using System.Xml.Linq;
 using Welvovel.Shell.Helper;
+using Exception = System.Exception;
 
 namespace Welvovel.Shell
 {
