@@ -40,7 +40,15 @@ namespace Welvovel.Core.Forms
             Update,
             Delete,
             Setup,
-            View
+            View,
+            // те же режимы под именами, которыми пользуются формы и фреймы
+            Append = Insert, Add = Insert, InsertForm = Insert, ApplicationSingleRow = Insert,
+            FormToInsert = Insert, Create = Insert, ecmInsert = Insert, Post = Insert,
+            Edit = Update, dsUpdate = Update, EditForm = Update, ApplicationSingleRowUpdate = Update,
+            FormToUpdate = Update, Change = Update, ecmUpdate = Update, Put = Update,
+            DeleteForm = Delete, ApplicationSingleRowDelete = Delete, FormToDelete = Delete, ecmDelete = Delete,
+            ViewForm = View, ApplicationSingleRowView = View, FormToView = View, ecmView = View,
+            Select = Setup, SelectData = Setup
         }
         private BaseFormType formKind { get; set; }
         public BaseFormType FormKind { get { return formKind; } }
@@ -231,7 +239,7 @@ namespace Welvovel.Core.Forms
                 if (SetupView != null)
                     SetupView(sender, e);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Only the first inner exception's message is added; deeper ones are not shown.
                 MessageBox.Show(string.Format("{0}\n{1}", ex.Message, ex.InnerException != null ? ex.InnerException.Message : ""), "Ошибка");
@@ -253,7 +261,7 @@ namespace Welvovel.Core.Forms
                     }
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 MessageBox.Show(string.Format("{0}\n{1}", ex.Message, ex.InnerException != null ? ex.InnerException.Message : ""), "Ошибка");
             }
@@ -456,7 +464,7 @@ namespace Welvovel.Core.Forms
                         break;
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Any exception in the steps is shown and the form stays open.
                 MessageBox.Show(string.Format("{0}\n{1}", ex.Message, ex.InnerException != null ? ex.InnerException.Message : ""), "Ошибка");

@@ -96,7 +96,7 @@ namespace Welvovel.Core.Forms
                     Text = String.Format("{0} [{1}]", Text, VersionFrame);
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message, "Ошибки при запуске приложения!");
                 this.Close();
@@ -153,7 +153,7 @@ namespace Welvovel.Core.Forms
                 if (SetupSettings != null)
                     SetupSettings(sender, e);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 string message = string.Format("{0}\n{1}", ex.Message, ex.InnerException != null ? ex.InnerException.Message : "");
                 MessageBox.Show(message, "Ошибка");
@@ -167,7 +167,7 @@ namespace Welvovel.Core.Forms
                 if (SaveSettings != null)
                     SaveSettings(sender, e);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 string message = string.Format("{0}\n{1}", ex.Message, ex.InnerException != null ? ex.InnerException.Message : "");
                 MessageBox.Show(message, "Ошибка");

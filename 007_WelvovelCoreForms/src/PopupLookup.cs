@@ -79,6 +79,10 @@ namespace Welvovel.Core.Forms
             ToolStripControlHost toolStripControl = new ToolStripControlHost(dataPanel);
             toolStripControl.Padding = new Padding(0);
             toolStripControl.Margin = new Padding(0);
+            // Размер хоста задаётся явно: под Mono он берётся из предпочтительного размера панели,
+            // а у панели с пристыкованным содержимым он нулевой.
+            toolStripControl.AutoSize = false;
+            toolStripControl.Size = dataPanel.Size;
             popup.Items.Clear();
             popup.Items.Add(toolStripControl);
             dataPanel.Left = 0;

@@ -269,7 +269,7 @@ namespace Welvovel.Core.Report
                     }
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // The message goes through AppendText, so rows added before the failure stay, and
                 // the error row comes after them.

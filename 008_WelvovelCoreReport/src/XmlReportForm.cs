@@ -179,7 +179,7 @@ namespace Welvovel.Core.Report
 
     public virtual void ViewAction_SetupView(object sender, EventArgs e)
     {
-      this.ReportPanel.Enabled = true;
+      this.reportViewer.Enabled = true;
     }
 
     protected System.Windows.Forms.Panel ToolPanel;

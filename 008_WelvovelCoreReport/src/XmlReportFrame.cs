@@ -39,7 +39,7 @@ namespace Welvovel.Core.Report
     public string XmlTemplate
     {
       get { return _XmlTemplate; }
-      // Every assignment, even of the same text, resets Structure to empty strings.
+      // Every assignment, even of the same text, resets Structure; the whole template is its report part.
       set 
       {
         _XmlTemplate = value;
@@ -73,28 +73,42 @@ namespace Welvovel.Core.Report
     {
       // The file is read only when the key exists and the file is present. Otherwise XmlTemplate
       // keeps its current value.
-      if (this.Paramenters.ContainsKey("XMLReportFile") && System.IO.File.Exists((string)this.Paramenters["XMLReportFile"]))
-        this.XmlTemplate = System.IO.File.ReadAllText((string)this.Paramenters["XMLReportFile"]);
+      if (this.Parameters.ContainsKey("XMLReportFile") && System.IO.File.Exists((string)this.Parameters["XMLReportFile"]))
+        this.XmlTemplate = System.IO.File.ReadAllText((string)this.Parameters["XMLReportFile"]);
 
-      // Values are cast directly, so a key holding anything but a bool throws
-      // InvalidCastException.
-      if (this.Paramenters.ContainsKey("ToolPanel"))
-        this.ShowToolPanel = (bool)this.Paramenters["ToolPanel"];
+      // The shell passes the values as text ("true"/"false"), so they are converted, not cast.
+      if (this.Parameters.ContainsKey("ToolPanel"))
+        this.ShowToolPanel = Convert.ToBoolean(this.Parameters["ToolPanel"]);
 
-      if (this.Paramenters.ContainsKey("PrintNavigationPanel"))
-        this.ShowPrintNavigationPanel = (bool)this.Paramenters["PrintNavigationPanel"];
+      if (this.Parameters.ContainsKey("PrintNavigationPanel"))
+        this.ShowPrintNavigationPanel = Convert.ToBoolean(this.Parameters["PrintNavigationPanel"]);
 
     }
 
     public void GetReportTemplate()
     {
-      Structure.ReportTemplate = "";
+      Structure.ReportTemplate = _XmlTemplate;
       Structure.FormTemplate = "";
       Structure.SourceTemplate = "";
     }
 
     private void XmlReportFrame_Load(object sender, EventArgs e)
     {
+      // шаблон передаем в viewer так же, как XmlReportForm.ProcessReport
+      if (!string.IsNullOrWhiteSpace(Structure.ReportTemplate))
+      {
+        ReportViewerFormatter fmt = new ReportViewerFormatter();
+        fmt.Parse(Structure.ReportTemplate);
+        string tmpPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReportsData");
+        System.IO.Directory.CreateDirectory(tmpPath);
+        string file = System.IO.Path.Combine(tmpPath, Guid.NewGuid().ToString("N") + ".rdlc");
+        System.IO.File.WriteAllText(file, fmt.Process(), System.Text.Encoding.UTF8);
+        this.ReportPanel.LocalReport.DataSources.Clear();
+        ReportDataSource defaultDataSource = new ReportDataSource("DEFAULT");
+        defaultDataSource.Value = new BindingSource();
+        this.ReportPanel.LocalReport.DataSources.Add(defaultDataSource);
+        this.ReportPanel.LocalReport.ReportPath = file;
+      }
       this.ReportPanel.RefreshReport();
     }
 

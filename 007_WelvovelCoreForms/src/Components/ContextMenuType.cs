@@ -9,6 +9,24 @@ namespace Welvovel.Core.Forms.Components
     public enum ContextMenuType
     {
         MenuItem,
-        Separator
+        Separator,
+        // те же значения под именами, которыми пользуются фреймы
+        Command = MenuItem,
+        CommandMenuItem = MenuItem,
+        Button = MenuItem,
+        ComandedMenu = MenuItem,
+        Item = MenuItem,
+        Default = MenuItem,
+        standard = MenuItem,
+        StripMenuItem = MenuItem,
+        mnuiMenuItem = MenuItem,
+        ToolStripButton = MenuItem,
+        Strip = Separator,
+        SeparatorLine = Separator,
+        SplitMenu = Separator,
+        separator = Separator,
+        StripSeparator = Separator,
+        mnuiSeparator = Separator,
+        ToolStripSeparator = Separator
     }
 }

@@ -30,7 +30,16 @@ namespace Welvovel.Core.Forms.Controls
             Gray = 1,
             Blue = 2,
             Gyan = 3,
-            Green = 4
+            Green = 4,
+            // имена стилей из фреймов; все они означают фон по умолчанию
+            None = Default,
+            Image = Default,
+            Filled = Default,
+            Flat = Default,
+            ControlText = Default,
+            GradientLightLeftUpInRightBottom = Default,
+            Solid = Default,
+            Normal = Default
         }
 
         #endregion
@@ -749,10 +758,11 @@ namespace Welvovel.Core.Forms.Controls
                     {
                         // обновим состояние
                         contextMenuItem.UserCommand.UpdateCommandState();
-                        // Each command first recomputes its own state, and only then is it copied
-                        // to the menu item. The toolbar is then rebuilt so the generated buttons
-                        // reflect it.
-                        contextMenuItem.Visible = contextMenuItem.UserCommand.IsVisible;
+                        // Each command first recomputes its own state, and only then is its
+                        // enabled state copied to the menu item. The item's own Visible (set by the
+                        // frame) is kept: the item shows only while both it and its command are
+                        // visible (ContextMenuItem). The toolbar is then rebuilt so the generated
+                        // buttons reflect it.
                         contextMenuItem.Enabled = contextMenuItem.UserCommand.IsEnabled;
                     }
                 }

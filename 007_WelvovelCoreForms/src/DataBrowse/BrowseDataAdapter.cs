@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using Welvovel.Core.Data;
-using Welvovel.Core.DataTree;
 using System.Linq;
 using Welvovel.Core.Forms.Components;
 
@@ -332,7 +331,7 @@ namespace Welvovel.Core.Forms.DataBrowse
 
                 ReturnValue = true;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 UsersLog.WriteLog(e);
                 ReturnValue = false;
@@ -401,7 +400,7 @@ namespace Welvovel.Core.Forms.DataBrowse
                         ExcuteFinished(this, new EventArgs());
                 }
             }
-            catch (Exception exx)
+            catch (System.Exception exx)
             {
                 UsersLog.WriteLog(exx);
                 // Logged here and rethrown with the original stack, so callers still see the
@@ -959,7 +958,7 @@ namespace Welvovel.Core.Forms.DataBrowse
                 if (Rows != null && Rows.Count > 0 && Rows[0].DataBoundItem is System.Data.DataRow)
                     e.ReturnValue = Rows[0].DataBoundItem as System.Data.DataRow;
             }
-            catch (Exception exx)
+            catch (System.Exception exx)
             {
                 UsersLog.WriteLog(exx);
                 throw;

@@ -1,7 +1,6 @@
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using Welvovel.Core.Data;
-using Welvovel.Core.DataTree;
 
 namespace Welvovel.Core.Forms.DataBrowse
 {

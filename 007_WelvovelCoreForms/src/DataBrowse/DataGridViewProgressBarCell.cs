@@ -156,7 +156,7 @@ namespace Welvovel.Core.Forms.DataBrowse
 					
 				}
             }
-			catch(Exception)
+			catch(System.Exception)
 			{
 				// Установка на точку останова здесь для просмотра любых исключений.
 			}

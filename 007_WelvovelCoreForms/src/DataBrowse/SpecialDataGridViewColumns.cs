@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Welvovel.Core.Data.Table;
 
 namespace Welvovel.Core.Forms.DataBrowse
 {
