@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Welvovel.Tests
+{
+    /// <summary>Drives WinForms under Xvfb: pumps messages and runs steps while a modal dialog is open.</summary>
+    static class Ui
+    {
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        /// <summary>Runs each step on a timer tick while showDialog blocks; returns its result.</summary>
+        public static T WhileModal<T>(Func<T> showDialog, params Action[] steps)
+        {
+            var queue = new Queue<Action>(steps);
+            var timer = new Timer { Interval = 300 };
+            Exception failure = null;
+            timer.Tick += (s, e) =>
+            {
+                if (queue.Count == 0) { timer.Stop(); return; }
+                try { queue.Dequeue()(); }
+                catch (Exception ex) { failure = failure ?? ex; }
+            };
+            timer.Start();
+            T result = showDialog();
+            timer.Stop();
+            if (failure != null) throw new Exception("step failed", failure);
+            return result;
+        }
+    }
+}
