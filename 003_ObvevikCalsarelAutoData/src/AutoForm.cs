@@ -2,6 +2,7 @@ using Welvovel.Core;
 using Welvovel.Core.Forms;
 using Welvovel.Core.Forms.Components;
 using System;
+using Exception = System.Exception;
 using System.Windows.Forms;
 using Welvovel.Core.Data;
 

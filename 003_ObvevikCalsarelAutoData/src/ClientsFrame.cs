@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Welvovel.Core.Forms;
-using Welvovel.Core.Forms.ComboBox;
+using BaseFormType = Welvovel.Core.Forms.ApplicationBaseForm.BaseFormType;
 using Welvovel.Core;
 using Welvovel.Core.Data;
 using Welvovel.Core.Forms.Controls;

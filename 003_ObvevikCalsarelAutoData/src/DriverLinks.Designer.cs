@@ -9,7 +9,6 @@ using Welvovel.Core.Forms;
 using Welvovel.Core.Forms.Components;
 using Welvovel.Core.Forms.Controls;
 using Welvovel.Core.Forms.DataBrowse;
-using Welvovel.Core.OperationResult;
 using Obvevik.Calsarel.Auto.Data.Properties;
 
 namespace Obvevik.Calsarel.Auto.Data

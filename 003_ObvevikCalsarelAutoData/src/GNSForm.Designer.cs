@@ -1,6 +1,5 @@
 using Welvovel.Core.Forms;
 using Welvovel.Core;
-using Welvovel.Core.Forms.Grid;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 

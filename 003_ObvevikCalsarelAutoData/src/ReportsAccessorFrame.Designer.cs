@@ -19,7 +19,6 @@ namespace Obvevik.Calsarel.Auto.Data
 	using Welvovel.Core.Forms.Components;
 	using Welvovel.Core.Forms.Controls;
 	using Welvovel.Core.Forms.DataBrowse;
-	using Welvovel.Core.Forms.DataEdit;
 	using Obvevik.Calsarel.Auto.Data;
 	
 	

@@ -1,10 +1,10 @@
 using System;
+using Exception = System.Exception;
 using System.Windows.Forms;
 using Welvovel.Core;
 using Welvovel.Core.Data;
 using Welvovel.Core.Forms;
 using Welvovel.Core.Forms.Controls;
-using Welvovel.Core.Data.CollectionClient;
 using Welvovel.Core.Report;
 using Welvovel.Core.DB;
 

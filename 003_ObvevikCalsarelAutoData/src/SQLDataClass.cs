@@ -8,7 +8,6 @@ using Welvovel.Core.DB;
 using Welvovel.Core.Report;
 using Welvovel.Core.Data;
 using System.Windows.Forms;
-using Welvovel.Core.Data.Entity;
 using Welvovel.Core.Forms.Controls;
 
 namespace Obvevik.Calsarel.Auto.Data
