@@ -497,14 +497,14 @@ namespace App.AutoCalsarel
             // 
             this.iUnloading.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iUnloading.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iUnloading.DataSource = this.unLoadingDataset;
-            this.iUnloading.DisplayMember = "Unloading.Name";
+            this.iUnloading.DataSource = this.unLoadingDataset.Unloading;
+            this.iUnloading.DisplayMember = "Name";
             this.iUnloading.FormattingEnabled = true;
             this.iUnloading.Location = new System.Drawing.Point(160, 138);
             this.iUnloading.Name = "iUnloading";
             this.iUnloading.Size = new System.Drawing.Size(336, 21);
             this.iUnloading.TabIndex = 15;
-            this.iUnloading.ValueMember = "Unloading.Id";
+            this.iUnloading.ValueMember = "Id";
             // 
             // unLoadingDataset
             // 
@@ -540,14 +540,14 @@ namespace App.AutoCalsarel
             // 
             this.iLoader.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iLoader.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iLoader.DataSource = this.loaderDataset;
-            this.iLoader.DisplayMember = "Loader.Name";
+            this.iLoader.DataSource = this.loaderDataset.Loader;
+            this.iLoader.DisplayMember = "Name";
             this.iLoader.FormattingEnabled = true;
             this.iLoader.Location = new System.Drawing.Point(160, 109);
             this.iLoader.Name = "iLoader";
             this.iLoader.Size = new System.Drawing.Size(336, 21);
             this.iLoader.TabIndex = 12;
-            this.iLoader.ValueMember = "Loader.Id";
+            this.iLoader.ValueMember = "Id";
             // 
             // loaderDataset
             // 
@@ -558,14 +558,14 @@ namespace App.AutoCalsarel
             // 
             this.iLoading.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iLoading.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iLoading.DataSource = this.loadingDataset;
-            this.iLoading.DisplayMember = "Loading.Name";
+            this.iLoading.DataSource = this.loadingDataset.Loading;
+            this.iLoading.DisplayMember = "Name";
             this.iLoading.FormattingEnabled = true;
             this.iLoading.Location = new System.Drawing.Point(160, 81);
             this.iLoading.Name = "iLoading";
             this.iLoading.Size = new System.Drawing.Size(336, 21);
             this.iLoading.TabIndex = 9;
-            this.iLoading.ValueMember = "Loading.Id";
+            this.iLoading.ValueMember = "Id";
             // 
             // loadingDataset
             // 
@@ -592,14 +592,14 @@ namespace App.AutoCalsarel
             // 
             this.iFreight.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iFreight.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iFreight.DataSource = this.freightDataset;
-            this.iFreight.DisplayMember = "Freight.Name";
+            this.iFreight.DataSource = this.freightDataset.Freight;
+            this.iFreight.DisplayMember = "Name";
             this.iFreight.FormattingEnabled = true;
             this.iFreight.Location = new System.Drawing.Point(160, 25);
             this.iFreight.Name = "iFreight";
             this.iFreight.Size = new System.Drawing.Size(336, 21);
             this.iFreight.TabIndex = 1;
-            this.iFreight.ValueMember = "Freight.Id";
+            this.iFreight.ValueMember = "Id";
             this.iFreight.SelectedIndexChanged += new System.EventHandler(this.iFreight_SelectedIndexChanged);
             // 
             // freightDataset
@@ -734,14 +734,14 @@ namespace App.AutoCalsarel
             // 
             this.iCustomer.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iCustomer.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iCustomer.DataSource = this.customerDataset;
-            this.iCustomer.DisplayMember = "Client.LookupDescription";
+            this.iCustomer.DataSource = this.customerDataset.Client;
+            this.iCustomer.DisplayMember = "LookupDescription";
             this.iCustomer.FormattingEnabled = true;
             this.iCustomer.Location = new System.Drawing.Point(130, 23);
             this.iCustomer.Name = "iCustomer";
             this.iCustomer.Size = new System.Drawing.Size(222, 21);
             this.iCustomer.TabIndex = 1;
-            this.iCustomer.ValueMember = "Client.Id";
+            this.iCustomer.ValueMember = "Id";
             // 
             // customerDataset
             // 
@@ -799,14 +799,14 @@ namespace App.AutoCalsarel
             // 
             this.iPowerAgreement.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iPowerAgreement.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iPowerAgreement.DataSource = this.powerAgreementsDataset;
-            this.iPowerAgreement.DisplayMember = "PowerAgreements.Description";
+            this.iPowerAgreement.DataSource = this.powerAgreementsDataset.PowerAgreements;
+            this.iPowerAgreement.DisplayMember = "Description";
             this.iPowerAgreement.FormattingEnabled = true;
             this.iPowerAgreement.Location = new System.Drawing.Point(130, 105);
             this.iPowerAgreement.Name = "iPowerAgreement";
             this.iPowerAgreement.Size = new System.Drawing.Size(222, 21);
             this.iPowerAgreement.TabIndex = 10;
-            this.iPowerAgreement.ValueMember = "PowerAgreements.Id";
+            this.iPowerAgreement.ValueMember = "Id";
             this.iPowerAgreement.SelectedIndexChanged += new System.EventHandler(this.iPowerAgreement_SelectedIndexChanged);
             // 
             // powerAgreementsDataset
@@ -818,14 +818,14 @@ namespace App.AutoCalsarel
             // 
             this.iReceiver.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iReceiver.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iReceiver.DataSource = this.receiverDataset;
-            this.iReceiver.DisplayMember = "Client.LookupDescription";
+            this.iReceiver.DataSource = this.receiverDataset.Client;
+            this.iReceiver.DisplayMember = "LookupDescription";
             this.iReceiver.FormattingEnabled = true;
             this.iReceiver.Location = new System.Drawing.Point(130, 78);
             this.iReceiver.Name = "iReceiver";
             this.iReceiver.Size = new System.Drawing.Size(222, 21);
             this.iReceiver.TabIndex = 7;
-            this.iReceiver.ValueMember = "Client.Id";
+            this.iReceiver.ValueMember = "Id";
             this.iReceiver.SelectedIndexChanged += new System.EventHandler(this.iReceiver_SelectedIndexChanged);
             // 
             // receiverDataset
@@ -837,14 +837,14 @@ namespace App.AutoCalsarel
             // 
             this.iSender.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iSender.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iSender.DataSource = this.senderDataset;
-            this.iSender.DisplayMember = "Client.LookupDescription";
+            this.iSender.DataSource = this.senderDataset.Client;
+            this.iSender.DisplayMember = "LookupDescription";
             this.iSender.FormattingEnabled = true;
             this.iSender.Location = new System.Drawing.Point(130, 50);
             this.iSender.Name = "iSender";
             this.iSender.Size = new System.Drawing.Size(222, 21);
             this.iSender.TabIndex = 4;
-            this.iSender.ValueMember = "Client.Id";
+            this.iSender.ValueMember = "Id";
             // 
             // senderDataset
             // 
@@ -922,14 +922,14 @@ namespace App.AutoCalsarel
             // 
             this.iRoadCompany.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iRoadCompany.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iRoadCompany.DataSource = this.roadCompanyDataset;
-            this.iRoadCompany.DisplayMember = "RoadCompany.Name";
+            this.iRoadCompany.DataSource = this.roadCompanyDataset.RoadCompany;
+            this.iRoadCompany.DisplayMember = "Name";
             this.iRoadCompany.FormattingEnabled = true;
             this.iRoadCompany.Location = new System.Drawing.Point(160, 24);
             this.iRoadCompany.Name = "iRoadCompany";
             this.iRoadCompany.Size = new System.Drawing.Size(339, 24);
             this.iRoadCompany.TabIndex = 1;
-            this.iRoadCompany.ValueMember = "RoadCompany.Id";
+            this.iRoadCompany.ValueMember = "Id";
             // 
             // roadCompanyDataset
             // 
@@ -975,14 +975,14 @@ namespace App.AutoCalsarel
             // 
             this.iDriver.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iDriver.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iDriver.DataSource = this.driverLinksDataset;
-            this.iDriver.DisplayMember = "DriverLinks.DriverName";
+            this.iDriver.DataSource = this.driverLinksDataset.DriverLinks;
+            this.iDriver.DisplayMember = "DriverName";
             this.iDriver.FormattingEnabled = true;
             this.iDriver.Location = new System.Drawing.Point(160, 81);
             this.iDriver.Name = "iDriver";
             this.iDriver.Size = new System.Drawing.Size(339, 24);
             this.iDriver.TabIndex = 7;
-            this.iDriver.ValueMember = "DriverLinks.DriverId";
+            this.iDriver.ValueMember = "DriverId";
             // 
             // driverLinksDataset
             // 
@@ -1012,14 +1012,14 @@ namespace App.AutoCalsarel
             // 
             this.iAuto.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.iAuto.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.iAuto.DataSource = this.autoDataset;
-            this.iAuto.DisplayMember = "Auto.Description";
+            this.iAuto.DataSource = this.autoDataset.Auto;
+            this.iAuto.DisplayMember = "Description";
             this.iAuto.FormattingEnabled = true;
             this.iAuto.Location = new System.Drawing.Point(160, 52);
             this.iAuto.Name = "iAuto";
             this.iAuto.Size = new System.Drawing.Size(339, 24);
             this.iAuto.TabIndex = 4;
-            this.iAuto.ValueMember = "Auto.Id";
+            this.iAuto.ValueMember = "Id";
             // 
             // autoDataset
             // 

@@ -260,30 +260,30 @@ namespace Obvevik.Calsarel.Auto.Data
 			// iFreight
 			this.iFreight.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.iFreight.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.iFreight.DataSource = this.freightDataset;
-			this.iFreight.DisplayMember = "Freight.Name";
+			this.iFreight.DataSource = this.freightDataset.Freight;
+			this.iFreight.DisplayMember = "Name";
 			this.iFreight.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 			this.iFreight.FormattingEnabled = true;
 			this.iFreight.Location = new System.Drawing.Point(143, 67);
 			this.iFreight.Name = "iFreight";
 			this.iFreight.Size = new System.Drawing.Size(283, 23);
 			this.iFreight.TabIndex = 5;
-			this.iFreight.ValueMember = "Freight.Id";
+			this.iFreight.ValueMember = "Id";
 			// freightDataset
 			this.freightDataset.DataSetName = "FreightDataset";
 			this.freightDataset.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 			// iClient
 			this.iClient.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
 			this.iClient.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-			this.iClient.DataSource = this.clientDataset;
-			this.iClient.DisplayMember = "Client.LookupDescription";
+			this.iClient.DataSource = this.clientDataset.Client;
+			this.iClient.DisplayMember = "LookupDescription";
 			this.iClient.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 			this.iClient.FormattingEnabled = true;
 			this.iClient.Location = new System.Drawing.Point(143, 38);
 			this.iClient.Name = "iClient";
 			this.iClient.Size = new System.Drawing.Size(283, 23);
 			this.iClient.TabIndex = 3;
-			this.iClient.ValueMember = "Client.Id";
+			this.iClient.ValueMember = "Id";
 			// clientDataset
 			this.clientDataset.DataSetName = "ClientDataset";
 			this.clientDataset.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
