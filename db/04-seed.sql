@@ -18,3 +18,14 @@ ALTER USER 'admin'@'%' IDENTIFIED BY 'admin';
 ALTER USER 'admin'@'localhost' IDENTIFIED BY 'admin';
 GRANT SELECT, EXECUTE ON dbo.* TO 'admin'@'%';
 GRANT SELECT, EXECUTE ON dbo.* TO 'admin'@'localhost';
+
+-- Реестр печатных форм (шаблоны в каталоге программы, Reports/<TemplatePath>); Kind: 1 XML, 2 RDL, 3 WORD, 4 EXCEL.
+-- Виды XML и RDL программа не обрабатывает (ReportsAccessor.ProcessReport), поэтому их строки не активны (Status 0).
+SET @input = (SELECT Id FROM ItemKinds WHERE Code = 'BASETABLE_INPUT'), @output = (SELECT Id FROM ItemKinds WHERE Code = 'BASETABLE_OUTPUT');
+INSERT INTO Reports (Name, ItemKind, Kind, TemplatePath, SheetNumber, DataProcName, Status, Created) VALUES
+  ('Товарно-транспортная накладная', @input, 3, 'TTN.rtf', NULL, 'dbo.pReportTTNInfo', 1, NOW(3)),
+  ('Акт взвешивания (Excel)', @input, 4, 'WeightAct.xml', NULL, 'dbo.pReportTTNInfo', 1, NOW(3)),
+  ('Товарно-транспортная накладная', @output, 3, 'TTN.rtf', NULL, 'dbo.pReportTTNInfo', 1, NOW(3)),
+  ('Акт взвешивания (Excel)', @output, 4, 'WeightAct.xml', NULL, 'dbo.pReportTTNInfo', 1, NOW(3)),
+  ('Пропуск (XML)', @input, 1, 'Pass.xml', NULL, 'dbo.pReportByPass', 0, NOW(3)),
+  ('Пропуск (RDL)', @input, 2, 'Pass.rdl', NULL, 'dbo.pReportByPass', 0, NOW(3));
