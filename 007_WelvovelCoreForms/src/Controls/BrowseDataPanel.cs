@@ -475,7 +475,8 @@ namespace Welvovel.Core.Forms.Controls
             captionText.BackColor = Color.Transparent;
             captionPicture.BackColor = Color.Transparent;
             infoText.BackColor = Color.Transparent;
-            systemToolbar.BackColor = Color.Transparent;
+            // Mono draws a transparent tool strip black; no background image is ever set behind it.
+            systemToolbar.BackColor = SystemColors.Control;
             // обновим список сортировки
             OrderList.ChangeOrderList = null;
             // Every change to the order list repopulates and resizes the sort combo.
