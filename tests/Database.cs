@@ -35,13 +35,21 @@ namespace Welvovel.Tests
         /// <summary>Runs SQL as MariaDB's root in this test database only (e.g. to step behind the licence check).</summary>
         public void Root(string sql)
         {
-            Run("mariadb", "--socket=" + Quote(Path.Combine(dataDir, "mysqld.sock")) + " -uroot dbo -e " + Quote(sql));
+            Run("mariadb", "--default-character-set=utf8mb4 --socket=" + Quote(Path.Combine(dataDir, "mysqld.sock")) + " -uroot dbo -e " + Quote(sql));
         }
 
         /// <summary>Tests begin behind the licence check: in this test database only, it lets writes through.</summary>
         public void PassLicenseCheck()
         {
             Root("CREATE OR REPLACE PROCEDURE dbo.p_CheckLicense() BEGIN END");
+        }
+
+        /// <summary>Puts the shipped, refusing p_CheckLicense back (db/03-procedures.sql).</summary>
+        public void RestoreLicenseCheck()
+        {
+            string sql = File.ReadAllText(Path.Combine(RepoRoot, "db", "03-procedures.sql"));
+            int from = sql.IndexOf("PROCEDURE p_CheckLicense()"), to = sql.IndexOf("END$$", from) + 5;
+            Root("DELIMITER $$\nCREATE OR REPLACE " + sql.Substring(from, to - from));
         }
 
         public void Dispose()

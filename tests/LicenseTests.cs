@@ -12,6 +12,7 @@ namespace Welvovel.Tests
         public LicenseTests(Database db)
         {
             this.db = db;
+            db.RestoreLicenseCheck();
         }
 
         [Fact]
