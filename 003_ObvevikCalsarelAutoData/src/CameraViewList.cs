@@ -49,7 +49,8 @@ namespace Obvevik.Calsarel.Auto.Data
                 GetImages.AddRange(data.Images);
 
             foreach (Bitmap image in GetImages)
-                panel.Controls.Add(new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(320, 240) });
+                // PictureBox под Mono не рисует 24-битные снимки (JPEG), поэтому показывается 32-битная копия
+                panel.Controls.Add(new PictureBox { Image = new Bitmap(image), SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(320, 240) });
             Show(owner);
         }
     }
