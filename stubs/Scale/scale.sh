@@ -28,13 +28,13 @@ case "${1:-}" in
     e+="<dllentry dll=\"$lib\" name=\"set_signal\" target=\"is_baud_rate_legal\"/>"
     sed "s|<dllmap dll=\"MonoPosixHelper\" target=\"\([^\"]*\)\" os=\"!windows\" */>|<dllmap dll=\"MonoPosixHelper\" target=\"\1\" os=\"!windows\">$e</dllmap>|" \
       /etc/mono/config > "$run/mono-config"
-    socat pty,raw,echo=0,link="$port" pty,raw,echo=0,link="$feed" & echo $! > "$run/socat.pid"
+    socat pty,raw,echo=0,link="$port" pty,raw,echo=0,link="$feed" >/dev/null 2>&1 & echo $! > "$run/socat.pid"
     for _ in $(seq 50); do [ -e "$port" ] && [ -e "$feed" ] && break; sleep 0.1; done
-    python3 "$d/feed.py" "$feed" & echo $! > "$run/feed.pid"
+    python3 "$d/feed.py" "$feed" >/dev/null 2>&1 & echo $! > "$run/feed.pid"
     if [ $# -gt 0 ]; then
       host="$(hostname)"
       mariadb "$@" dbo -e "CALL dbo.pRegisterComPorts('$host');
-        UPDATE dbo.ComPorts SET ComPort = '$port' WHERE MachineName = '$host' ORDER BY Id LIMIT 1;"
+        UPDATE dbo.ComPorts SET ComPort = '$port' WHERE MachineName = '$host' ORDER BY Id LIMIT 1;" >/dev/null
     fi
     echo "MONO_CONFIG=$run/mono-config";;
   stop)
