@@ -276,7 +276,7 @@ namespace Obvevik.Calsarel.Auto.Data
             }
             else
             {
-                using (FreightPriceFrame F = new FreightPriceFrame { SqlConnect = SQLConnect })
+                using (FreightPriceFrame F = new FreightPriceFrame { SqlConnect = SQLConnect, CurrentUser = CurrentUser })
                 {
                     // Restricts the price list to the chosen company.
                     F.DefaultTerms.ClientId.Load(ClientEnt.Id);

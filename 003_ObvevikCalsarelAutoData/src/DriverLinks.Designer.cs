@@ -467,6 +467,9 @@ namespace Obvevik.Calsarel.Auto.Data
 		#region Auto Created Event handle code
         private void DriverLinks_LoadSettings(object sender, EventArgs e)
         {
+            // Из оболочки: сервер и база из настроек, учётные данные входа (как в остальных фреймах)
+            if (UserInfo.Login != null && UserInfo.Login.Trim().Length > 0)
+                ConnectionString = Helpers.ShellConnectionString(UserInfo);
             if (!isShowAll)
             {
                 using (SQLDataClass data1 = new SQLDataClass(ConnectionString))

@@ -208,7 +208,7 @@ namespace Obvevik.Calsarel.Auto.Data
 
             FreightsEntity entity = new FreightsEntity();
             entity.Load(freight);
-            using (FreightPriceFrame form = new FreightPriceFrame { SqlConnect = SQLConnect })
+            using (FreightPriceFrame form = new FreightPriceFrame { SqlConnect = SQLConnect, CurrentUser = CurrentUser })
             {
                 form.DefaultTerms.FreightId.Load(entity.Id);
                 form.ShowDialog(FreightPriceShowType.Freight);

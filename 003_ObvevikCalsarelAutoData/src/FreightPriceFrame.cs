@@ -32,7 +32,7 @@ namespace Obvevik.Calsarel.Auto.Data
         private FreightPriceShowType ShowTypeForm = FreightPriceShowType.Default;
 
         public string SqlConnect = string.Empty;
-        private UsersEntity CurrentUser = new UsersEntity();
+        public UsersEntity CurrentUser = new UsersEntity();
 
         public FreightPriceFrame()
         {            

@@ -9,6 +9,18 @@ namespace Obvevik.Calsarel.Auto.Data
 {
   public static class Helpers
   {
+    /// <summary>
+    /// Строка соединения модуля, запущенного из оболочки: сервер и база из настроек (SQLDataClass.DBNAME),
+    /// учётные данные - вход в оболочку.
+    /// </summary>
+    public static string ShellConnectionString(Welvovel.Core.Shell.AppUserInfo user)
+    {
+      var sb = new System.Data.SqlClient.SqlConnectionStringBuilder(ApplicationsSettings.SqlConnectionsHash()[SQLDataClass.DBNAME].ToString());
+      sb.IntegratedSecurity = user.IsWindowsAuth;
+      if (!user.IsWindowsAuth) { sb.UserID = user.Login; sb.Password = user.Password; }
+      return sb.ConnectionString;
+    }
+
     public static string ImagetoString(Bitmap bm)
     {
       string result = string.Empty;

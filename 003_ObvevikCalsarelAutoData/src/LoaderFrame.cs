@@ -38,6 +38,9 @@ namespace Obvevik.Calsarel.Auto.Data
         /// </summary>
         private void LoaderFrame_Load(object sender, EventArgs e)
         {
+            // Из оболочки: сервер и база из настроек, учётные данные входа (как в остальных фреймах)
+            if (UserInfo.Login != null && UserInfo.Login.Trim().Length > 0)
+                SQLConnect = Helpers.ShellConnectionString(UserInfo);
             browseDataPanel1.UserContextMenuData = contextMenuData1;
             browseDataAdapter1.InitializeAdapter();
             UserCommands.UpdateState();

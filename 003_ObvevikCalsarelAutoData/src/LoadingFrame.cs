@@ -23,6 +23,9 @@ namespace Obvevik.Calsarel.Auto.Data
         }
         void LoadingFrame_Load(object sender, EventArgs e)
         {
+            // Из оболочки: сервер и база из настроек, учётные данные входа (как в остальных фреймах)
+            if (UserInfo.Login != null && UserInfo.Login.Trim().Length > 0)
+                SQLConnect = Helpers.ShellConnectionString(UserInfo);
             this.browseDataPanel1.UserContextMenuData = this.cmdMenuData;
             // The adapter is set up before the command state is updated and the first Refresh
             // runs.

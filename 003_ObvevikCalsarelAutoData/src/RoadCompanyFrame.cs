@@ -28,6 +28,9 @@ namespace Obvevik.Calsarel.Auto.Data
 
         private void RoadCompanyFrame_LoadSettings(object sender, EventArgs e)
         {
+            // Из оболочки: сервер и база из настроек, учётные данные входа (как в остальных фреймах)
+            if (UserInfo.Login != null && UserInfo.Login.Trim().Length > 0)
+                ConnectionString = Helpers.ShellConnectionString(UserInfo);
             browseDataAdapter.InitializeAdapter();
             browseDataPanel.Refresh();
         }

@@ -133,6 +133,9 @@ namespace Obvevik.Calsarel.Auto.Data {
         /// query.
         /// </summary>
         void UnLoadingFrame_Load(object sender, EventArgs e) {
+            // Из оболочки: сервер и база из настроек, учётные данные входа (как в остальных фреймах)
+            if (UserInfo.Login != null && UserInfo.Login.Trim().Length > 0)
+                SQLConnect = Helpers.ShellConnectionString(UserInfo);
             // The same menu object goes to both panel and adapter, so the toolbar buttons and the
             // grid's context menu run the same four commands.
             browseDataPanel1.UserContextMenuData = browseDataAdapter1.ContextMenuData = this.contextMenuData1;
