@@ -49,6 +49,8 @@ namespace Obvevik.Calsarel.Auto
         private string Device = ApplicationsSettings.AppSettings().Descendants("scaledevice").FirstOrDefault()?.Value;
         // Транспорт с тарированием, открытый из этого окна, получает вес
         private AutoFrame autoFrame;
+        // Открытое окно взвешивания брутто получает вес
+        private FreightInputForm weighingForm;
 
         #endregion
 
@@ -95,7 +97,10 @@ namespace Obvevik.Calsarel.Auto
             browseDataAdapter.EditSelectTerms += browseDataAdapter_EditSelectTerms;
             browseDataAdapter.SelectData += (s, e) =>
             {
-                e.DataTable = new SQLDataClass(ConnectionString).GetMainGridData(e.Terms as BaseDatasetTerms).BaseTable;
+                // Столбцы - в порядке таблицы грида: после обновления текущая запись ищется по значениям строки (SetCurrentRow)
+                DataTable Table = baseDataset.BaseTable.Clone();
+                Table.Merge(new SQLDataClass(ConnectionString).GetMainGridData(e.Terms as BaseDatasetTerms).BaseTable);
+                e.DataTable = Table;
             };
             browseDataAdapter.DoubleClickRow += (s, e) => OpenCurrent(ApplicationBaseForm.BaseFormType.View);
             browseDataAdapter.ExcuteFinished += (s, e) => browseDataPanel.UpdateCommandState();
@@ -185,7 +190,7 @@ namespace Obvevik.Calsarel.Auto
             }
         }
 
-        // Оформление въезда: прием (KindId 1) или отпуск (KindId 0)
+        // Оформление въезда: прием (KindId 1) или отпуск (KindId 0), затем взвешивание брутто с весов
         private void Weighing(BaseAutoForm.TaskProcess Task)
         {
             using (BaseAutoForm Frm = new BaseAutoForm(ConnectionString, Task))
@@ -193,9 +198,24 @@ namespace Obvevik.Calsarel.Auto
                 Frm.Entity.KindId.Value = Task == BaseAutoForm.TaskProcess.Input ? 1 : 0;
                 if (Frm.ShowDialog(ApplicationBaseForm.BaseFormType.Insert) == DialogResult.OK)
                 {
+                    WeighBrutto(Frm.Entity.Id);
                     browseDataPanel.Refresh();
                     browseDataAdapter.SetCurrentRow("Id", new TRowId(Frm.Entity.Id.Value));
                 }
+            }
+        }
+
+        // Брутто записи - с весов; тара - из карточки, нетто = брутто - тара (FreightInputForm)
+        private void WeighBrutto(TRowId Id)
+        {
+            SQLDataClass DB = new SQLDataClass(ConnectionString);
+            using (weighingForm = new FreightInputForm() { Caption = "Взвешивание Брутто", Task = FreightInputForm.WeightEnum.Brutto })
+            {
+                BaseDataEntity Entity = weighingForm.Entity;
+                Entity.Id.Load(Id);
+                DB.FetchBaseTableDataItem(ref Entity);
+                if (weighingForm.ShowDialog(ApplicationBaseForm.BaseFormType.Update) == DialogResult.OK)
+                    DB.UpdateDataFreight(weighingForm.Entity);
             }
         }
 
@@ -409,6 +429,8 @@ namespace Obvevik.Calsarel.Auto
             lWeight.Text = string.Format("Вес: {0} кг    [{1}]", Weights.Sum(), string.Join("]  [", PortInfo));
             if (autoFrame != null && !autoFrame.IsDisposed)
                 autoFrame.SerialDataExecute(Weights.Sum());
+            if (weighingForm != null && !weighingForm.IsDisposed)
+                weighingForm.SerialDataInputValue(Weights.Sum());
         }
 
         #endregion
