@@ -79,7 +79,8 @@ namespace Welvovel.Tests
         /// </summary>
         List<string> Print(BaseDataEntity rec, int item, out Exception error, params Action<Form>[] steps)
         {
-            var card = new BaseAutoForm(db.ConnectionString);
+            // Without a window manager Mono cascades new windows; the screen print needs the card on screen.
+            var card = new BaseAutoForm(db.ConnectionString) { StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty };
             card.Entity.Id.Load(rec.Id);
             var left = new List<string>();
             Exception thrown = null;
