@@ -96,15 +96,16 @@ namespace Welvovel.Tests
             Run("Изменить", card => { F<RichTextBox>(card, "iForward").Text = "Экспедитор " + u; F<Button>(card, "btnOK").PerformClick(); });
             Assert.Equal(new[] { "Экспедитор " + u, "A" + u }, new[] { Row("T" + u)["Forward"], Row("T" + u)["AutoNumber"] });
 
-            string title = null, ttn = null;
+            string title = null, ttn = null, auto = null;
             Run("Просмотр / Печать", card =>
             {
-                title = card.Text; ttn = F<MaskInputCtrl>(card, "iTTN").Text;
+                title = card.Text; ttn = F<MaskInputCtrl>(card, "iTTN").Text; auto = F<ComboBox>(card, "iAuto").Text;
                 Assert.True(F<Button>(card, "btnPrint").Visible);
                 card.Close();
             });
             Assert.StartsWith("Прием товара", title);
             Assert.Equal("T" + u, ttn);
+            Assert.Contains("A" + u, auto);   // the card's list shows the record's vehicle
 
             bool askedAgain = false;
             Run("Удалить", card => Modal(F<Button>(card, "btnOK").PerformClick,

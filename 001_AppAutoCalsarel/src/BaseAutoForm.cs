@@ -451,7 +451,7 @@ namespace App.AutoCalsarel
                 f.isNeedNewDriver = true;
                 // The cast expects a vehicle to be selected; with no selection SelectedValue is
                 // null and the cast throws.
-                f.Entity.AutoId.Load(new TInt((int)iAuto.SelectedValue));
+                f.Entity.AutoId.Load(new TInt((int)(long)iAuto.SelectedValue));
                 f.DriverEntity.Name.Value = iDriver.Text;
                 // Opened in Append mode with isNeedNewDriver set, so the dialog creates a driver
                 // and links it to the chosen vehicle.

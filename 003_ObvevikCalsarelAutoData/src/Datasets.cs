@@ -12,14 +12,14 @@ namespace Obvevik.Calsarel.Auto.Data
 
         public class AutoDataTable : TypedTable<AutoRow>
         {
-            public AutoDataTable() : base("Auto", "Id:Int32", "AutoNumber", "AutoInfo", "Status:Int32",
+            public AutoDataTable() : base("Auto", "Id:Int64", "AutoNumber", "AutoInfo", "Status:Int32",
                 "CreatorId:Int64", "Created:DateTime", "ChangerId:Int64", "Changed:DateTime",
                 "Description", "DriversList", "Tara:Decimal") { }
         }
         public class AutoRow : TypedRow
         {
             internal AutoRow(DataRowBuilder builder) : base(builder) { }
-            public int Id => Get<int>("Id");
+            public long Id => Get<long>("Id");
         }
     }
 
