@@ -45,9 +45,11 @@ namespace Welvovel.Tests
             panel.DataAdapter = adapter;
             adapter.IsEditedTermsOnInit = false;
             bool fill = false;
-            adapter.SelectData += (s, e) => { var t = table.Clone(); if (fill) t.Rows.Add("Альфа"); e.DataTable = t; };
+            adapter.SelectData += (s, e) => { var t = table.Clone(); if (fill) { t.Rows.Add("Альфа"); t.Rows.Add("Бета"); } e.DataTable = t; };
+            panel.OrderList.AddRange(new[] { new BrowseDataAdapterOrderItem("BY_Name", "По имени", "Name"),
+                new BrowseDataAdapterOrderItem("BY_NameDesc", "По имени, с конца", "Name", ListSortDirection.Descending) });
             adapter.ExcuteFinished += (s, e) => panel.UpdateCommandState();
-            var form = new Form();
+            var form = new Form { Width = 800 };
             form.Controls.Add(grid);
             form.Controls.Add(panel);
             mTara.Visible = false;
@@ -74,6 +76,13 @@ namespace Welvovel.Tests
                 Assert.Equal(2, runs);
                 Assert.Equal("Альфа", current);
                 Assert.False(toolbar.Items["mnuTara"].Available);
+
+                // The sort box stands on the toolbar with the orders, and the one chosen sorts the list.
+                var box = (ToolStripComboBox)toolbar.Items["_sysmnuOrder"];
+                Assert.Same(toolbar, box.ComboBox.Parent);
+                Assert.Equal(2, box.Items.Count);
+                box.SelectedIndex = 1;
+                Assert.Equal("Бета", grid.Rows[0].Cells["cName"].Value);
             }
             finally { form.Close(); }
         }
@@ -214,8 +223,8 @@ namespace Welvovel.Tests
         [Fact]
         public void ReportFrameReadsItsTemplateFileFromTheMenuParameters()
         {
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<REPORT><TEXT>Сводка за смену</TEXT></REPORT>");
+            // The template the shell's menu names (Applications.xml: XMLReportFile="Report.xml"), shipped beside the program.
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.xml");
             var frame = new XmlReportFrame();
             var shell = new Form();
             shell.Show();
@@ -225,7 +234,7 @@ namespace Welvovel.Tests
                 Ui.Pump();
                 var viewer = AllControls(frame).OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single();
                 Assert.False(frame.ShowToolPanel);
-                Assert.Contains("Сводка за смену", File.ReadAllText(viewer.LocalReport.ReportPath + ".txt"));
+                Assert.Contains("Отчёт", File.ReadAllText(viewer.LocalReport.ReportPath + ".txt"));
             }
             finally { frame.Close(); shell.Close(); }
         }

@@ -15,6 +15,7 @@ using App.AutoCalsarel;
 using Obvevik.Calsarel.Auto.Data;
 using Welvovel.Core.Forms;
 using Welvovel.Core.Forms.Components;
+using Welvovel.Core.Forms.Controls;
 using Welvovel.Core.Report;
 using Welvovel.Core.Shell;
 using Xunit;
@@ -104,7 +105,8 @@ namespace Welvovel.Tests
         {
             var rec = Weighing(kind);
             Exception error = null;
-            var docs = Written(Path.GetTempPath(), "TTN_*.doc", () => Assert.Empty(Print(rec, item, out error)));
+            List<string> left = null;
+            var docs = Written(Path.GetTempPath(), "TTN_*.doc", () => left = Print(rec, item, out error));
 
             string doc = Rtf(File.ReadAllText(docs.Single()));
             Assert.Contains(title + " № T" + u + kind + " от " + DateTime.Today.ToString("dd.MM.yyyy"), doc);
@@ -114,8 +116,9 @@ namespace Welvovel.Tests
             Assert.Contains("Driver" + u, doc);
             Assert.Contains("Нетто: " + 20120m.ToString("F2"), doc);
             Assert.DoesNotContain("[", doc);   // every field of the template is filled
-            // The document is then opened with the shell; Mono opens only executables, and the card does not catch it.
-            Assert.IsType<Win32Exception>(error);
+            // The document is then opened with the shell; Mono opens only executables: the failure is shown, the card stays.
+            Assert.Null(error);
+            Assert.StartsWith("Ошибка : ", left.Single());
         }
 
         [Theory]
@@ -188,7 +191,7 @@ namespace Welvovel.Tests
         }
 
         [Fact]
-        public void CameraListComesFromTheServiceAndTheWeighingShowsTheSnapshots()
+        public void CameraListComesFromTheServiceAndTheWeighingShowsAndStoresTheSnapshots()
         {
             string dir = Path.Combine(Path.GetTempPath(), "welvovel-cameras-" + u);
             int port = FreePort();
@@ -202,37 +205,54 @@ namespace Welvovel.Tests
                 Directory.SetCurrentDirectory(dir);
                 shell.Show();
                 frame.Initialize();
+                db.Root("DELETE FROM Cameras");   // the list opens empty, its commands on a row off
                 Assert.Empty(Modal(() => frame.StartApplication(shell, "", new AppUserInfo { Login = "admin", Password = "admin", IsWindowsAuth = false }, new Hashtable())));
+                var toolbar = (ToolStrip)F(F(frame, "browseDataPanel"), "systemToolbar");
+                Assert.False(toolbar.Items["mnuUpdate"].Enabled);
                 Assert.Empty(Modal(() => ((Command)F(frame, "cmdLoadWelvovelCamera")).Execute()));
                 Ui.Pump();
+                Assert.True(toolbar.Items["mnuUpdate"].Enabled);
                 var grid = (DataGridView)F(frame, "dataGridView");
                 Assert.Equal(new[] { "Въезд", "Выезд" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)["Name"])));
 
                 var dead = new CameraEntity(); dead.UID.Value = "dead" + u; dead.ScreenShotUri.Value = "http://127.0.0.1:" + FreePort() + "/snap.jpg"; dead.Status.Value = 1;
                 data.SetupCamera(dead);
-                var weighing = new FreightInputForm { IsUseCamera = true, ConnectionString = db.ConnectionString, Task = FreightInputForm.WeightEnum.Brutto };
+                // An arrival from the weighing journal: its card, then the brutto weighing shows the cameras (UseIpCamera),
+                // and its OK stores their snapshots with the record.
+                var journal = new Obvevik.Calsarel.Auto.MainFrame(db.ConnectionString, new UsersEntity());
+                journal.Show();
                 var shown = new List<Color>();
                 List<Bitmap> images = null;
-                Ui.WhileModal(() => weighing.ShowDialog(ApplicationBaseForm.BaseFormType.Update), () =>
+                BaseAutoForm card = null;
+                Func<Form> top = () => Application.OpenForms.Cast<Form>().Last(x => x.Modal);
+                try
                 {
-                    try
-                    {
-                        images = weighing.GetImages;
-                        weighing.CamerasForm.Location = Point.Empty;   // on screen, to look at what it shows
-                        Ui.Pump();
-                        foreach (PictureBox box in weighing.CamerasForm.Controls[0].Controls)
-                            using (var shot = new Bitmap(1, 1))
-                            {
-                                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(box.PointToScreen(new Point(160, 120)), Point.Empty, new Size(1, 1));
-                                shown.Add(shot.GetPixel(0, 0));
-                            }
-                    }
-                    finally { weighing.Close(); }
-                });
+                    Ui.WhileModal(() => { journal.UserCommands.Cast<Command>().Single(c => c.Code == "Прием").Execute(); return 0; },
+                        () => { card = (BaseAutoForm)top(); ((MaskInputCtrl)F(card, "iTTN")).Value.SqlValueObj = "C" + u; ((Button)F(card, "btnOK")).PerformClick(); },
+                        () =>
+                        {
+                            var weighing = (FreightInputForm)top();
+                            images = weighing.GetImages;
+                            weighing.CamerasForm.Location = Point.Empty;   // on screen, to look at what it shows
+                            Ui.Pump();
+                            foreach (PictureBox box in weighing.CamerasForm.Controls[0].Controls)
+                                using (var shot = new Bitmap(1, 1))
+                                {
+                                    using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(box.PointToScreen(new Point(160, 120)), Point.Empty, new Size(1, 1));
+                                    shown.Add(shot.GetPixel(0, 0));
+                                }
+                            ((TextBox)F(weighing, "iWeightBrutto")).Text = "30170";
+                            ((Button)F(weighing, "button1")).PerformClick();
+                        },
+                        () => Application.OpenForms.Cast<Form>().Where(x => x.Modal).Reverse().ToList().ForEach(x => x.Close()));
+                }
+                finally { journal.Close(); }
                 // The unreachable camera is left out; the two snapshots of the service are shown as they are.
                 Assert.Equal(2, images.Count);
                 Color snapshot = images[0].GetPixel(160, 120);
                 Assert.Equal(new[] { snapshot, snapshot }, shown.Select(c => Color.FromArgb(c.ToArgb())));
+                // Stored with the weighed record, where its edit card reads them.
+                Assert.Equal(2, data.LoadCamerasValue(card.Entity.Id, new Welvovel.Core.Data.TInt()).Count(r => r["ImageData"] != DBNull.Value));
             }
             finally
             {

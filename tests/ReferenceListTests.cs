@@ -158,6 +158,7 @@ namespace Welvovel.Tests
             Sql.AddDriverLink(link);
 
             var frame = Open<DriverLinks>();
+            Assert.Empty(Modal(() => Run(frame, "cmdAddDriver")));   // from the tree the list has no vehicle to link a driver to
             Assert.Equal("В" + u, Value(frame, "dataGridView1", "DriverName", "Связь " + u, "AutoNumber"));
             Pick(frame, "dataGridView1", "DriverName", "Связь " + u);
             Assert.Empty(Modal(() => Run(frame, "cmdUpdateDriver"), f => { Set(f, "iName", "Связь2 " + u); Ok(f); }));
@@ -221,6 +222,11 @@ namespace Welvovel.Tests
                 f => { prices = Column(f, "dataGridView1", "ClientShortName"); Cancel(f); }));
             Assert.Equal(new[] { "Завод " + u }, prices);
 
+            // The weighing card draws a freight's temperature between its minimum and maximum (an empty one is 0):
+            // a minimum above the maximum keeps the card open.
+            Assert.NotEmpty(Modal(() => Run(frame, "cmdInsert"), f => { Set(f, "iName", "Газ " + u); Set(f, "iMinTemperature", 510); Ok(f); }));
+            Assert.DoesNotContain("Газ " + u, Column(frame, "dataGridView", "Name"));
+
             string name = CardJobs(frame, "dataGridView", "Name", "iName", f => Set(f, "iCode", "К" + u));
             Assert.DoesNotContain(name, Column(frame, "dataGridView", "Name"));
             Assert.Contains(name, Filter(frame, "browseDataAdapter", 3, "dataGridView", "Name"));
@@ -237,6 +243,14 @@ namespace Welvovel.Tests
             var freight = new FreightsEntity();
             freight.Name.Value = "Глина " + u;
             Sql.InsertFreight(ref freight);
+            // Lists of more than one item (with a single item Mono selects it by itself).
+            var other = new ClientsEntity();
+            other.ShortName.Value = "Завод " + u;
+            other.Flag.Value = 2;
+            Sql.InsertClient(ref other);
+            var sand = new FreightsEntity();
+            sand.Name.Value = "Песок " + u;
+            Sql.InsertFreight(ref sand);
             var price = new FreightPriceEntity();
             price.FreightId.Value = freight.Id.Value;
             price.ClientId.Value = client.Id.Value;
@@ -248,11 +262,29 @@ namespace Welvovel.Tests
             Assert.Equal(new[] { "Глина " + u }, Column(frame, "dataGridView1", "FreightName"));
             Assert.Empty(Modal(() => Run(frame, "cmd_Update"), f => { ((NumericUpDown)F(f, "iPrice")).Value = 25; Ok(f); }));
             Assert.Equal(25m, Convert.ToDecimal(Value(frame, "dataGridView1", "FreightName", "Глина " + u, "Price")));
-            decimal shown = 0;
-            Assert.Empty(Modal(() => Run(frame, "cmd_View"), f => { shown = ((NumericUpDown)F(f, "iPrice")).Value; Cancel(f); }));
-            Assert.Equal(25m, shown);
+            decimal viewed = 0;
+            Assert.Empty(Modal(() => Run(frame, "cmd_View"), f => { viewed = ((NumericUpDown)F(f, "iPrice")).Value; Cancel(f); }));
+            Assert.Equal(25m, viewed);
             Assert.Empty(Modal(() => Run(frame, "cmd_Delete"), Ok));
             Assert.Equal("0", Value(frame, "dataGridView1", "FreightName", "Глина " + u, "Status"));
+            // Started from the tree its terms show no client and no freight, and a new price takes the ones its card shows.
+            string[] terms = null, shown = null;
+            var all = Open<FreightPriceFrame>(f => { terms = new[] { ((ComboBox)F(f, "iClient")).Text, ((ComboBox)F(f, "iFreight")).Text }; Ok(f); });
+            Assert.Equal(new[] { "", "" }, terms);
+            Assert.Empty(Modal(() => Run(all, "cmd_Insert"), f => { shown = new[] { ((ComboBox)F(f, "iClient")).Text, ((ComboBox)F(f, "iFreight")).Text }; ((NumericUpDown)F(f, "iPrice")).Value = 5; Ok(f); }));
+            Assert.Equal(shown[1], ((BrowseDataAdapter)F(all, "browseDataAdapter")).GetCurrentRow<DataRow>()["FreightName"]);
+
+            // Сохранить writes the list as CSV, its Cyrillic headers readable (the default encoding comes from the locale).
+            string csv = Path.Combine(dir, "prices.csv");
+            Assert.Empty(Modal(((BrowseDataAdapter)F(frame, "browseDataAdapter")).ProcessSaveButtonClick, f =>
+            {
+                Func<Control, IEnumerable<Control>> inside = null;
+                inside = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(inside(x)));
+                inside(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                Ok(f);
+            }));
+            Assert.StartsWith("Состояние;Дата;", File.ReadAllLines(csv)[0].TrimStart('\uFEFF'));
+            Assert.Contains("Глина " + u, File.ReadAllText(csv));
         }
 
         [Fact]

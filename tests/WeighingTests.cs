@@ -93,7 +93,22 @@ namespace Welvovel.Tests
         public void SelectedRecordIsEditedViewedAndDeletedWithAReason()
         {
             Select(frame, Record().Id.Value);
-            Run("Изменить", card => { F<RichTextBox>(card, "iForward").Text = "Экспедитор " + u; F<Button>(card, "btnOK").PerformClick(); });
+            string agreement = null;
+            Run("Изменить", card =>
+            {
+                // Доверенность "+": a new power agreement, then chosen in the card
+                Modal(F<Button>(card, "bPowerAgreement_ADD").PerformClick, pa =>
+                {
+                    F<MaskInputCtrl>(pa, "iNumber").Value.Value = "Д" + u;
+                    F<MaskInputCtrl>(pa, "iDateFrom").Value.Value = DateTime.Today;
+                    F<MaskInputCtrl>(pa, "iDateInto").Value.Value = DateTime.Today.AddDays(30);
+                    F<Button>(pa, "button1").PerformClick();
+                });
+                agreement = F<ComboBox>(card, "iPowerAgreement").Text;
+                F<RichTextBox>(card, "iForward").Text = "Экспедитор " + u;
+                F<Button>(card, "btnOK").PerformClick();
+            });
+            Assert.StartsWith("Д" + u, agreement);
             Assert.Equal(new[] { "Экспедитор " + u, "A" + u }, new[] { Row("T" + u)["Forward"], Row("T" + u)["AutoNumber"] });
 
             string title = null, ttn = null, auto = null;
@@ -123,9 +138,16 @@ namespace Welvovel.Tests
             data.DropBaseTableItem(dropped.Id, new TString("тест"));
             Modal(Adapter(frame).ProcessEditTerms, f =>
             {
-                F<MaskInputCtrl>(f, "iStatus").Value.SqlValueObj = 2;   // Удаленные
+                // Удаленные, picked from the status list's drop-down as a user does
+                var status = F<MaskInputCtrl>(f, "iStatus");
+                F<Welvovel.Core.Forms.PopupLookup>(status, "popup").PopupButton_Click(null, EventArgs.Empty);
+                var list = F<ListBox>(status, "choiceList");
+                list.SelectedIndex = 2;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
                 F<Button>(f, "button1").PerformClick();
             });
+            // The closed drop-down keeps no keyboard capture, which Mono's message loop would reach, disposed, at the next click.
+            Assert.Null(typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             var rows = F<DataSet>(frame, "baseDataset").Tables["BaseTable"].Rows.Cast<DataRow>().ToList();
             Assert.Contains(rows, r => (string)r["TTN"] == "T" + u);
             Assert.All(rows, r => Assert.Equal(0, r["Status"]));
@@ -196,17 +218,23 @@ namespace Welvovel.Tests
             try
             {
                 string[] shown = null;
+                string refused = null;
                 Run("Настройка весов",
                     menu => { menu.Controls.OfType<ListBox>().Single().SelectedIndex = 0; menu.DialogResult = DialogResult.OK; },
                     f =>
                     {
                         var boxes = f.Controls.OfType<TextBox>().ToList();
                         shown = boxes.Select(b => b.Text).ToArray();
+                        // A speed that is no number is shown as an error and the dialog stays open.
+                        boxes[1].Text = "abc";
+                        Modal(((Button)f.AcceptButton).PerformClick, box => { refused = Message(box); box.Close(); });
+                        Assert.True(f.Visible);
                         boxes[1].Text = "19200";
                         boxes[5].Text = "0";
                         ((Button)f.AcceptButton).PerformClick();
                     });
                 Assert.Equal(new[] { port.ComPort.Value, port.BaundRate.Value.ToString() }, shown.Take(2));
+                Assert.StartsWith("Скорость: ", refused);
                 var read = new ComPortsEntity();
                 read.Id.Load(port.Id);
                 data.LoadPlatformData(ref read);

@@ -765,6 +765,7 @@ namespace App.AutoCalsarel
             this.bPowerAgreement_ADD.Size = new System.Drawing.Size(29, 26);
             this.bPowerAgreement_ADD.TabIndex = 11;
             this.bPowerAgreement_ADD.UseVisualStyleBackColor = true;
+            this.bPowerAgreement_ADD.Click += new System.EventHandler(this.bPowerAgreement_ADD_Click);
             // 
             // bReceiver_ADD
             // 

@@ -205,17 +205,23 @@ namespace Obvevik.Calsarel.Auto
             }
         }
 
-        // Брутто записи - с весов; тара - из карточки, нетто = брутто - тара (FreightInputForm)
+        // Брутто записи - с весов; тара - из карточки, нетто = брутто - тара (FreightInputForm).
+        // С параметром UseIpCamera взвешивание показывает снимки камер, и после OK они сохраняются с записью
         private void WeighBrutto(TRowId Id)
         {
             SQLDataClass DB = new SQLDataClass(ConnectionString);
-            using (weighingForm = new FreightInputForm() { Caption = "Взвешивание Брутто", Task = FreightInputForm.WeightEnum.Brutto })
+            GlobalParamEntity IpCamera = DB.GlobalParamByName("UseIpCamera");
+            using (weighingForm = new FreightInputForm() { Caption = "Взвешивание Брутто", Task = FreightInputForm.WeightEnum.Brutto,
+                ConnectionString = ConnectionString, IsUseCamera = IpCamera.Flag.IsValue && IpCamera.Flag.Value > 0 })
             {
                 BaseDataEntity Entity = weighingForm.Entity;
                 Entity.Id.Load(Id);
                 DB.FetchBaseTableDataItem(ref Entity);
                 if (weighingForm.ShowDialog(ApplicationBaseForm.BaseFormType.Update) == DialogResult.OK)
+                {
                     DB.UpdateDataFreight(weighingForm.Entity);
+                    weighingForm.GetImages?.ForEach(x => DB.InsertCamerasValue(Id, new TInt((int)weighingForm.Task), new TString(Helpers.ImagetoString(x))));
+                }
             }
         }
 
@@ -331,9 +337,25 @@ namespace Obvevik.Calsarel.Auto
                     });
                 }
                 Frm.Controls.AddRange(new Control[] { btnOk, btnCancel });
+                // Значение, которое не переводится в тип поля (и стоп-биты, не переводимые в StopBits), оставляет окно открытым
+                Frm.FormClosing += (s, ev) =>
+                {
+                    if (Frm.DialogResult != DialogResult.OK) return;
+                    int i = 0;
+                    try
+                    {
+                        for (; i < Fields.Length; i++)
+                            Fields[i].SetValueStr(Boxes[i].Text, CultureInfo.InvariantCulture);
+                        i = Array.IndexOf(Names, "Стоп-биты");
+                        Enum.Parse(typeof(StopBits), Port.StopBits.Value);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(Names[i] + ": " + ex.Message, Frm.Text);
+                        ev.Cancel = true;
+                    }
+                };
                 if (Frm.ShowDialog(this) != DialogResult.OK) return;
-                for (int i = 0; i < Fields.Length; i++)
-                    Fields[i].SetValueStr(Boxes[i].Text, CultureInfo.InvariantCulture);
             }
             DB.SetPlatformData(Port);
             OpenPorts();

@@ -91,6 +91,7 @@ namespace Obvevik.Calsarel.Auto.Data {
 			this.browseDataAdapter.RowSecondColor = System.Drawing.Color.White;
 			this.browseDataAdapter.SelectData += new System.EventHandler<Welvovel.Core.Forms.DataBrowse.GetSelectDataDataAdapterEventArgs>(this.browseDataAdapter_SelectData);
 			this.browseDataAdapter.DoubleClickRow += new System.EventHandler<Welvovel.Core.Forms.DataBrowse.GetDataProcessParams>(this.browseDataAdapter_DoubleClickRow);
+			this.browseDataAdapter.ExcuteFinished += new System.EventHandler<System.EventArgs>(this.browseDataAdapter_ExcuteFinished);
 			// 
 			// dataGridView
 			// 

@@ -55,6 +55,10 @@ namespace Obvevik.Calsarel.Auto.Data {
 			this.SQLConnect = SQLConnect;
 			this.CurrentUser = CurrentUser;
 		}
+		// Состояние команд зависит от числа строк: пересчитывается после каждой загрузки
+		private void browseDataAdapter_ExcuteFinished(object sender, EventArgs e) {
+			browseDataPanel.UpdateCommandState();
+		}
 		private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
 			// Negative row indexes belong to the header row, which has no data row behind it.
 			if(e.RowIndex < 0) return;

@@ -277,6 +277,7 @@ namespace Obvevik.Calsarel.Auto.Data
             this.cmdAddDriver.IsEnabled = true;
             this.cmdAddDriver.IsReadOnly = false;
             this.cmdAddDriver.IsVisible = true;
+            this.cmdAddDriver.UpdateCommand += new Welvovel.Core.Forms.UpdateCommandEventHandler(this.cmdAddDriver_UpdateCommand);
             this.cmdAddDriver.ProcessCommand += new Welvovel.Core.Forms.ProcessCommandEventHandler(this.cmdAddDriver_ProcessCommand);
             // 
             // mnuUpdateDriver
@@ -544,6 +545,12 @@ namespace Obvevik.Calsarel.Auto.Data
         {
             //скрыть-отобразить да управляющие элементы
             e.IsEnabled = this.driverLinksDataset.DriverLinks.Rows.Count > 0;
+        }
+
+        private void cmdAddDriver_UpdateCommand(object sender, UpdateCommandEventArgs e)
+        {
+            // связь добавляется только к автомобилю, с которым открыт список
+            e.IsEnabled = !isShowAll;
         }
 
 		private void cmdAddDriver_ProcessCommand(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace Obvevik.Calsarel.Auto.Data
             InitializeComponent();
         }
 
-        /// <summary>Номер машины (или его часть) для поиска</summary>
+        /// <summary>Номер машины для поиска (ищется весь номер)</summary>
         public string FindAutoNumber { get { return iAutoNumber.Text.Trim(); } }
     }
 }

@@ -53,6 +53,11 @@ namespace Obvevik.Calsarel.Auto.Data {
 			if (FormKind != BaseFormType.Insert && FormKind != BaseFormType.Update)
 				return;
 			SetError(iName, iName.Text.Trim().Length == 0 ? "Название не может быть пустым!" : "");
+			// Карточка взвешивания выбирает температуру груза между минимальной и максимальной (Random.Next);
+			// пустое поле хранится как 0.
+			decimal min = iMinTemperature.Value.IsValue ? Convert.ToDecimal(iMinTemperature.Value.Value) : 0;
+			decimal max = iMaxTemperature.Value.IsValue ? Convert.ToDecimal(iMaxTemperature.Value.Value) : 0;
+			SetError(iMaxTemperature, max < min ? "Максимальная температура меньше минимальной!" : "");
 		}
 
 		/// <summary><para>Перенос параметров элементов формы на объект</para></summary>

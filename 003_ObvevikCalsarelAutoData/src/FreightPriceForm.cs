@@ -65,6 +65,9 @@ namespace Obvevik.Calsarel.Auto.Data
 				iFreight.SelectedValue = Entity.FreightId.SqlValueObj;
 				iFreight.Enabled=false;
 			}
+			// Otherwise the list shows its first item; under Mono that item is not selected until it is set here.
+			else if(iFreight.Items.Count > 0)
+				iFreight.SelectedIndex = 0;
 
 			// The client is locked in the same way once the record carries one, so an edit only
 			// changes date and price.
@@ -73,6 +76,8 @@ namespace Obvevik.Calsarel.Auto.Data
 				iClient.SelectedValue = Entity.ClientId.SqlValueObj;
 				iClient.Enabled=false;
 			}
+			else if(iClient.Items.Count > 0)
+				iClient.SelectedIndex = 0;
 
 			if(Entity.Price.IsValue)
 				iPrice.Value = Entity.Price.Value;

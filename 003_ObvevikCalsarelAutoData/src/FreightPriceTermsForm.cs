@@ -48,9 +48,10 @@ namespace Obvevik.Calsarel.Auto.Data
         private void SetupAction_SetupView(object sender, EventArgs e)
         {
             iDayDate.LoadValue(Terms.DayDate);
-            iClient.SelectedIndex = -1;
+            // Пустой текст снимает выбор и с экрана: под Mono SelectedIndex = -1 оставляет показанным первый элемент
+            iClient.Text = "";
             if (Terms.ClientId.IsValue) iClient.SelectedValue = Terms.ClientId.SqlValueObj;
-            iFreight.SelectedIndex = -1;
+            iFreight.Text = "";
             if (Terms.FreightId.IsValue) iFreight.SelectedValue = Terms.FreightId.SqlValueObj;
             iClient.Enabled = IsActiveClientLookup;
             iFreight.Enabled = IsActiveFreightLookup;

@@ -71,7 +71,14 @@ namespace Obvevik.Calsarel.Auto.Data
             document.SaveAs2(FileName: target_name);
             document.Close();
             _app.Quit();
-            Process.Start((string)target_name);
+            try
+            {
+                Process.Start((string)target_name);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(string.Format("Ошибка : {0}", ex.Message), "Отчет");
+            }
         }
 
         private void ReplaceWordValue(Microsoft.Office.Interop.Word.Application app, string Source = null, string Target = null)

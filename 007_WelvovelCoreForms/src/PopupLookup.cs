@@ -20,7 +20,11 @@ namespace Welvovel.Core.Forms
 
         public virtual void Hide()
         {
-            popup.Hide();
+            // Closed as the Escape key closes it: under Mono Hide keeps the keyboard capture of the open drop-down,
+            // and the message loop reaches the drop-down after it is disposed with its form.
+            Message escape = Message.Create(popup.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.Escape, IntPtr.Zero);
+            if (!popup.PreProcessMessage(ref escape))
+                popup.Hide();
         }
         public Control.ControlCollection UserControls
         {

@@ -549,6 +549,10 @@ namespace Welvovel.Core.Forms.Controls
             systemToolbar.Items.Add(_sysmnuColumns);
             systemToolbar.Items.Add(_sysmnuSave);
             systemToolbar.Items.Add(_sysmnuSeparator);
+            // Mono drops the sort list from the toolbar's controls when the cleared items are added again, so the
+            // box stays blank and never opens: it is put back.
+            if (_sysmnuOrder.ComboBox.Parent == null)
+                systemToolbar.Controls.Add(_sysmnuOrder.ComboBox);
             // выставим видимость
             CheckVisibleInterfaceButtons();
         }
