@@ -239,7 +239,7 @@ namespace Welvovel.Tests
             finally { frame.Close(); shell.Close(); }
         }
 
-        static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
+        internal static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
         {
             foreach (Control c in root.Controls)
             {

@@ -278,9 +278,7 @@ namespace Welvovel.Tests
             string csv = Path.Combine(dir, "prices.csv");
             Assert.Empty(Modal(((BrowseDataAdapter)F(frame, "browseDataAdapter")).ProcessSaveButtonClick, f =>
             {
-                Func<Control, IEnumerable<Control>> inside = null;
-                inside = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(inside(x)));
-                inside(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                FormsTests.AllControls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
                 Ok(f);
             }));
             Assert.StartsWith("Состояние;Дата;", File.ReadAllLines(csv)[0].TrimStart('\uFEFF'));
