@@ -219,7 +219,7 @@ namespace Welvovel.Tests
                 data.SetupCamera(dead);
                 // An arrival from the weighing journal: its card, then the brutto weighing shows the cameras (UseIpCamera),
                 // and its OK stores their snapshots with the record.
-                var journal = new Obvevik.Calsarel.Auto.MainFrame(db.ConnectionString, new UsersEntity());
+                var journal = new Obvevik.Calsarel.Auto.MainFrame(db.ConnectionString, new UsersEntity()) { StartPosition = FormStartPosition.Manual, Location = new Point(0, 700) };
                 journal.Show();
                 var shown = new List<Color>();
                 List<Bitmap> images = null;
@@ -233,7 +233,8 @@ namespace Welvovel.Tests
                         {
                             var weighing = (FreightInputForm)top();
                             images = weighing.GetImages;
-                            weighing.CamerasForm.Location = Point.Empty;   // on screen, to look at what it shows
+                            weighing.Location = new Point(700, 0);   // the journal and the dialog clear of the camera window, on screen to look at
+                            weighing.CamerasForm.Location = Point.Empty;
                             Ui.Pump();
                             foreach (PictureBox box in weighing.CamerasForm.Controls[0].Controls)
                                 using (var shot = new Bitmap(1, 1))
