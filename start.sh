@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the program on this machine: builds it, starts the stand-ins from stubs/ (MariaDB with the SQL Server
 # stand-in, the scale feed, the camera service, a PDF printer when run as root), then the shell from bin/
-# ("bash start.sh weighing" starts the weighing program instead). Without a display: xvfb-run -a bash start.sh.
+# ("bash start.sh weighing" starts the weighing program instead). Without a display:
+# xvfb-run -a -s "-screen 0 1920x1080x24" bash start.sh (a card and its camera window side by side need 1920 px).
 # Everything it starts is stopped when the program exits; the data stays in run/.
 set -euo pipefail
 root="$(cd "$(dirname "$0")" && pwd)"

@@ -191,6 +191,37 @@ namespace Welvovel.Tests
             Assert.True(locked);
         }
 
+        [Fact]
+        public void RecordDialogIsOwnedByTheWindowItIsOpenedFrom()
+        {
+            // Two lists, the mouse over the first and the input focus in the second: the card belongs to the first, and a card
+            // opened from that card to the card. Mono without a window manager centres a dialog over its owner only.
+            var first = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(0, 0, 400, 300) };
+            var second = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(500, 0, 400, 300) };
+            var box = new TextBox();
+            second.Controls.Add(box);
+            var card = new NameForm();
+            var sub = new NameForm();
+            Form owner = null, inner = null;
+            try
+            {
+                first.Show();
+                second.Show();
+                box.Focus();
+                Cursor.Position = new Point(200, 150);
+                Ui.Pump();
+                Ui.WhileModal(() => card.ShowDialog(ApplicationBaseForm.BaseFormType.View), () =>
+                {
+                    owner = card.Owner;
+                    Ui.WhileModal(() => sub.ShowDialog(ApplicationBaseForm.BaseFormType.View), () => { inner = sub.Owner; sub.DialogResult = DialogResult.Cancel; });
+                    card.DialogResult = DialogResult.Cancel;
+                });
+            }
+            finally { first.Close(); second.Close(); }
+            Assert.Same(first, owner);
+            Assert.Same(card, inner);
+        }
+
         const string Template = @"<REPORT>
  <TEXT>Организация: [SystemClientName]</TEXT>
  <TABLE SOURCE=""BASEDATA"">

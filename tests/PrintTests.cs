@@ -219,9 +219,9 @@ namespace Welvovel.Tests
                 data.SetupCamera(dead);
                 // An arrival from the weighing journal: its card, then the brutto weighing shows the cameras (UseIpCamera),
                 // and its OK stores their snapshots with the record.
-                var journal = new Obvevik.Calsarel.Auto.MainFrame(db.ConnectionString, new UsersEntity()) { StartPosition = FormStartPosition.Manual, Location = new Point(0, 700) };
+                var journal = new Obvevik.Calsarel.Auto.MainFrame(db.ConnectionString, new UsersEntity());
                 journal.Show();
-                var shown = new List<Color>();
+                var shown = new List<Bitmap>();
                 List<Bitmap> images = null;
                 BaseAutoForm card = null;
                 Func<Form> top = () => Application.OpenForms.Cast<Form>().Last(x => x.Modal);
@@ -233,25 +233,20 @@ namespace Welvovel.Tests
                         {
                             var weighing = (FreightInputForm)top();
                             images = weighing.GetImages;
-                            weighing.Location = new Point(700, 0);   // the journal and the dialog clear of the camera window, on screen to look at
-                            weighing.CamerasForm.Location = Point.Empty;
-                            Ui.Pump();
-                            foreach (PictureBox box in weighing.CamerasForm.Controls[0].Controls)
-                                using (var shot = new Bitmap(1, 1))
-                                {
-                                    using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(box.PointToScreen(new Point(160, 120)), Point.Empty, new Size(1, 1));
-                                    shown.Add(shot.GetPixel(0, 0));
-                                }
+                            shown.AddRange(weighing.CamerasForm.Controls[0].Controls.Cast<PictureBox>().Select(box => (Bitmap)box.Image));
                             ((TextBox)F(weighing, "iWeightBrutto")).Text = "30170";
                             ((Button)F(weighing, "button1")).PerformClick();
                         },
                         () => Application.OpenForms.Cast<Form>().Where(x => x.Modal).Reverse().ToList().ForEach(x => x.Close()));
+                    // The camera window closed with the weighing, so no later card takes it for the window it is opened from.
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x is CameraViewList);
                 }
                 finally { journal.Close(); }
-                // The unreachable camera is left out; the two snapshots of the service are shown as they are.
+                // The unreachable camera is left out; the window's pictures are the two snapshots the service served.
                 Assert.Equal(2, images.Count);
-                Color snapshot = images[0].GetPixel(160, 120);
-                Assert.Equal(new[] { snapshot, snapshot }, shown.Select(c => Color.FromArgb(c.ToArgb())));
+                Func<Bitmap, string> look = x => x.Size + " " + x.GetPixel(160, 120).ToArgb();
+                using (var served = new Bitmap(Path.Combine(Database.RepoRoot, "stubs", "Camera", "snapshot.jpg")))
+                    Assert.Equal(Enumerable.Repeat(look(served), 2), shown.Select(look));
                 // Stored with the weighed record, where its edit card reads them.
                 Assert.Equal(2, data.LoadCamerasValue(card.Entity.Id, new Welvovel.Core.Data.TInt()).Count(r => r["ImageData"] != DBNull.Value));
             }

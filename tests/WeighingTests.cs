@@ -136,7 +136,10 @@ namespace Welvovel.Tests
         {
             BaseDataEntity dropped = Record();
             data.DropBaseTableItem(dropped.Id, new TString("тест"));
-            Modal(Adapter(frame).ProcessEditTerms, f =>
+            // Условия, Обновить and Колонки stand on the toolbar at the journal's start size, not in Mono's overflow drop-down.
+            var toolbar = F<ToolStrip>(F<BrowseDataPanel>(frame, "browseDataPanel"), "systemToolbar");
+            Assert.All(new[] { "_sysmnuTerms", "_sysmnuRefresh", "_sysmnuColumns" }, n => Assert.Equal(ToolStripItemPlacement.Main, toolbar.Items[n].Placement));
+            Modal(toolbar.Items["_sysmnuTerms"].PerformClick, f =>
             {
                 // Удаленные, picked from the status list's drop-down as a user does
                 var status = F<MaskInputCtrl>(f, "iStatus");

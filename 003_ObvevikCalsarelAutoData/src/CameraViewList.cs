@@ -51,6 +51,8 @@ namespace Obvevik.Calsarel.Auto.Data
             foreach (Bitmap image in GetImages)
                 // PictureBox под Mono не рисует 24-битные снимки (JPEG), поэтому показывается 32-битная копия
                 panel.Controls.Add(new PictureBox { Image = new Bitmap(image), SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(320, 240) });
+            // Закрывается вместе с окном-владельцем: под Mono окно осталось бы в Application.OpenForms видимым
+            (owner as Form).FormClosed += (s, e) => Close();
             Show(owner);
         }
     }

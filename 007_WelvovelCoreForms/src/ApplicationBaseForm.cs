@@ -125,7 +125,11 @@ namespace Welvovel.Core.Forms
         {
             formKind = FormKind;
             SetupComponentAccessBeforeShowForm();
-            return base.ShowDialog();
+            // The owner is the window it is opened from: the active one or, where Mono has none (no window manager), an
+            // open dialog, else the window under the mouse, else the one with the input focus, else the last one shown.
+            // Without an owner Mono ignores CenterParent and sets each new dialog further off than the one before.
+            return base.ShowDialog(ActiveForm ?? Application.OpenForms.Cast<Form>().Where(f => f != this && f.Visible)
+                .OrderBy(f => f.Modal).ThenBy(f => f.Bounds.Contains(MousePosition)).ThenBy(f => f.ContainsFocus).LastOrDefault());
         }
 
         /// <summary>
