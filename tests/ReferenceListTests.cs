@@ -175,9 +175,7 @@ namespace Welvovel.Tests
         public void ClientsListFiltersByTypeAndStatusAndItsPriceCommandOpensThePricesOfTheClient()
         {
             db.PassLicenseCheck();
-            var freight = new FreightsEntity();
-            freight.Name.Value = "Щебень " + u;
-            Sql.InsertFreight(ref freight);
+            var freight = Freight("Щебень " + u);
             var frame = Open<ClientsFrame>();
             Assert.Empty(Modal(() => Run(frame, "cmdInsert"), f => { Set(f, "iShortName", "Получатель " + u); ((CheckBox)F(f, "cbReceiver")).Checked = true; Ok(f); }));
             Assert.Contains("Получатель " + u, Column(frame, "dataGridView", "ShortName"));
@@ -206,13 +204,8 @@ namespace Welvovel.Tests
         public void FreightListAddsEditsViewsDeletesAndFiltersAndItsPriceCommandOpensThePricesOfTheFreight()
         {
             db.PassLicenseCheck();
-            var client = new ClientsEntity();
-            client.ShortName.Value = "Завод " + u;
-            client.Flag.Value = 2;
-            Sql.InsertClient(ref client);
-            var freight = new FreightsEntity();
-            freight.Name.Value = "Песок " + u;
-            Sql.InsertFreight(ref freight);
+            var client = Client("Завод " + u);
+            var freight = Freight("Песок " + u);
             var frame = Open<FreightFrame>();
             List<string> prices = null;
             Pick(frame, "dataGridView", "Name", "Песок " + u);
@@ -236,21 +229,11 @@ namespace Welvovel.Tests
         public void FreightPriceListAsksItsTermsOnOpenAndEditsViewsDeletesPrices()
         {
             db.PassLicenseCheck();
-            var client = new ClientsEntity();
-            client.ShortName.Value = "Комбинат " + u;
-            client.Flag.Value = 2;
-            Sql.InsertClient(ref client);
-            var freight = new FreightsEntity();
-            freight.Name.Value = "Глина " + u;
-            Sql.InsertFreight(ref freight);
+            var client = Client("Комбинат " + u);
+            var freight = Freight("Глина " + u);
             // Lists of more than one item (with a single item Mono selects it by itself).
-            var other = new ClientsEntity();
-            other.ShortName.Value = "Завод " + u;
-            other.Flag.Value = 2;
-            Sql.InsertClient(ref other);
-            var sand = new FreightsEntity();
-            sand.Name.Value = "Песок " + u;
-            Sql.InsertFreight(ref sand);
+            var other = Client("Завод " + u);
+            var sand = Freight("Песок " + u);
             var price = new FreightPriceEntity();
             price.FreightId.Value = freight.Id.Value;
             price.ClientId.Value = client.Id.Value;
@@ -335,6 +318,24 @@ namespace Welvovel.Tests
         // ---- how the tests drive the program ----
 
         SQLDataClass Sql { get { return new SQLDataClass(db.ConnectionString); } }
+
+        /// <summary>A customer (Flag 2) stored under the name.</summary>
+        ClientsEntity Client(string name)
+        {
+            var client = new ClientsEntity();
+            client.ShortName.Value = name;
+            client.Flag.Value = 2;
+            Sql.InsertClient(ref client);
+            return client;
+        }
+
+        FreightsEntity Freight(string name)
+        {
+            var freight = new FreightsEntity();
+            freight.Name.Value = name;
+            Sql.InsertFreight(ref freight);
+            return freight;
+        }
 
         /// <summary>
         /// The card jobs of a list: add (fill, then the name field), listed; edit the name; view shows it; delete the
