@@ -141,10 +141,6 @@ namespace Obvevik.Calsarel.Auto
             AddCommand("История событий", (s, e) => ShowReport("История событий",
                 new SQLLogger(ConnectionString).LoadEventsHistory(MonthTerms().DateFrom, MonthTerms().DateInto)));
             browseDataPanel.UserContextMenuData = browseDataAdapter.ContextMenuData = contextMenuData;
-            // Mono уводит в меню переполнения (и рисует его пустым) сначала кнопки Условия, Обновить и Колонки:
-            // они остаются на панели, а не поместившиеся команды - в контекстном меню журнала
-            foreach (ToolStripItem item in ((ToolStrip)browseDataPanel.Controls.Find("systemToolbar", true)[0]).Items)
-                item.Overflow = ToolStripItemOverflow.Never;
 
             LoadSettings += (s, e) =>
             {

@@ -549,6 +549,10 @@ namespace Welvovel.Core.Forms.Controls
             systemToolbar.Items.Add(_sysmnuColumns);
             systemToolbar.Items.Add(_sysmnuSave);
             systemToolbar.Items.Add(_sysmnuSeparator);
+            // Mono moves these buttons into the overflow drop-down (drawn empty) before the user commands, which it
+            // never overflows: they stay on the toolbar, and commands that don't fit are in the list's context menu.
+            foreach (ToolStripItem item in systemToolbar.Items)
+                item.Overflow = ToolStripItemOverflow.Never;
             // Mono drops the sort list from the toolbar's controls when the cleared items are added again, so the
             // box stays blank and never opens: it is put back.
             if (_sysmnuOrder.ComboBox.Parent == null)
