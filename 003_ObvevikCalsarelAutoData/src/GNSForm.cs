@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Resources;
+using System.Globalization;
 
 using Welvovel.Core.Data;
 using Welvovel.Core.Forms;
@@ -132,9 +133,9 @@ namespace Obvevik.Calsarel.Auto.Data
       }
       try
       {
-        // The dot is swapped for a comma before parsing, so this parse only succeeds under a
-        // culture whose decimal separator is a comma, e.g. "1.25" becomes "1,25".
-        Entity.Temperature.SqlValueObj = decimal.Parse(iTemperature.Value.SqlValueObj.ToString().Replace('.', ','));
+        // Any comma is swapped for a dot and the value is parsed with the invariant culture, so
+        // "1,25" and "1.25" both read as 1.25 whatever the machine's culture.
+        Entity.Temperature.SqlValueObj = decimal.Parse(iTemperature.Value.SqlValueObj.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
         SetError(iTemperature, "");
       }
       catch
@@ -143,7 +144,7 @@ namespace Obvevik.Calsarel.Auto.Data
       }
       try
       {
-        Entity.Pressure.SqlValueObj = decimal.Parse(iPressure.Value.SqlValueObj.ToString().Replace('.', ','));
+        Entity.Pressure.SqlValueObj = decimal.Parse(iPressure.Value.SqlValueObj.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
         SetError(iPressure, "");
       }
       catch
@@ -152,7 +153,7 @@ namespace Obvevik.Calsarel.Auto.Data
       }
       try
       {
-        Entity.Density.SqlValueObj = decimal.Parse(iDensity.Value.SqlValueObj.ToString().Replace('.', ','));
+        Entity.Density.SqlValueObj = decimal.Parse(iDensity.Value.SqlValueObj.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
         SetError(iDensity, "");
       }
       catch
@@ -161,7 +162,7 @@ namespace Obvevik.Calsarel.Auto.Data
       }
       try
       {
-        Entity.CntrOutgouing.SqlValueObj = decimal.Parse(iCntrOutgouing.Value.SqlValueObj.ToString().Replace('.', ','));
+        Entity.CntrOutgouing.SqlValueObj = decimal.Parse(iCntrOutgouing.Value.SqlValueObj.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
         SetError(iCntrOutgouing, "");
       }
       catch
@@ -170,7 +171,7 @@ namespace Obvevik.Calsarel.Auto.Data
       }
       try
       {
-        Entity.CntrIncoming.SqlValueObj = decimal.Parse(iCntrIncoming.Value.SqlValueObj.ToString().Replace('.', ','));
+        Entity.CntrIncoming.SqlValueObj = decimal.Parse(iCntrIncoming.Value.SqlValueObj.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
         SetError(iCntrIncoming, "");
       }
       catch
