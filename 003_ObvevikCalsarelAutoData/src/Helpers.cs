@@ -40,10 +40,9 @@ namespace Obvevik.Calsarel.Auto.Data
     {
       // Text that is not valid Base64 throws FormatException here, before any image decoding.
       byte[] bytes = Convert.FromBase64String(mb);
-      using (MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length))
-      {
-          return Image.FromStream(ms, true);
-      }
+      // The stream must stay open for the lifetime of the returned image, so it is not disposed here.
+      MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length);
+      return Image.FromStream(ms, true);
       
     }
   }
