@@ -2442,6 +2442,7 @@ SELECT @LicType as LicType, @LicEndDate as LicEndDate, @LicMaxComputers as LicMa
 
         public void Dispose()
         {
+            if (this.sqlConnection != null) this.sqlConnection.Dispose();
 
         }
     }
