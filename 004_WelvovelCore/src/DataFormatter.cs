@@ -196,6 +196,7 @@ namespace Welvovel.Core
 								{
 									dtDays = Convert.ToInt32(value);
 								}
+								catch (OverflowException) { }
 								catch (ArgumentException) { }
 								catch (InvalidCastException) { }
 								catch (FormatException) { }
@@ -257,6 +258,7 @@ namespace Welvovel.Core
 								{
 									dtSeconds = Convert.ToInt32(value);
 								}
+								catch (OverflowException) { }
 								catch (ArgumentException) { }
 								catch (InvalidCastException) { }
 								catch (FormatException) { }
@@ -795,6 +797,10 @@ namespace Welvovel.Core
 									fieldLeng = mask.Length;
 									return MaskType.None;
 								}
+								else if (ch != 0)
+								{
+									itemsCollection.Add(ch, 0);
+								}
 								break;
 						}
 						break;
@@ -875,6 +881,8 @@ namespace Welvovel.Core
 								break;
 							case '-':
 								itemsCollection.Add(ch, (int)NumericFlags.Sign);
+								break;
+							case (char)0:
 								break;
 							default:
 								itemsCollection.Add(ch, (int)NumericFlags.FloatSymbol);
