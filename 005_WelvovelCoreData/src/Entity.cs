@@ -486,7 +486,8 @@ namespace Welvovel.Core.Data
         public virtual void SuspendBinding()
         {
             suspendCounter++;
-            changedFieldsAtSuspend = new ArrayList();
+            if (changedFieldsAtSuspend == null)
+                changedFieldsAtSuspend = new ArrayList();
         }
 
         public virtual void ResumeBinding()
