@@ -13,8 +13,8 @@ namespace Welvovel.Core.Data {
     /// Built from all-ones 96-bit parts with scale 0, giving a decimal of the largest possible
     /// magnitude.
     /// </summary>
-    public static readonly decimal MinMoney = new decimal(-1, -1, -1, false, (byte) 0);
-    public static readonly decimal MaxMoney = new decimal(-1, -1, -1, true, (byte) 0);
+    public static readonly decimal MinMoney = new decimal(-1, -1, -1, true, (byte) 0);
+    public static readonly decimal MaxMoney = new decimal(-1, -1, -1, false, (byte) 0);
     /// <summary>
     /// The range used by ToClientType is the full range of decimal.
     /// </summary>
