@@ -6,6 +6,7 @@ namespace Welvovel.Core.Data {
 	/// <summary>
 	/// Тип поля Time в базе
 	/// </summary>
+	[Serializable]
 	public class TTime : TBaseParameter {
     /// <summary>Маска по умолчанию</summary>
     public const string DefaultMask = "T";
