@@ -232,7 +232,7 @@ namespace Welvovel.Core.DB
         
         public void Dispose()
         {
-
+            Connection.Dispose();
         }
 
         /// <summary>
