@@ -18,9 +18,9 @@ namespace Welvovel.Core.DB
         DbStoredProcedureParams[] _params;
         public void Dispose()
         {
-            // _sqlCommand is only set after Command has been read, so Dispose before that
-            // dereferences null.
-            _sqlCommand.Dispose();
+            // _sqlCommand is only set after Command has been read, so there is nothing to
+            // dispose before that.
+            if (_sqlCommand != null) _sqlCommand.Dispose();
         }
 
         public DbStoredProcedureParams[] Parameters
