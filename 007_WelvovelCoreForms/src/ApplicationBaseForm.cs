@@ -170,19 +170,19 @@ namespace Welvovel.Core.Forms
             switch (formKind)
             {
                 case BaseFormType.Insert:
-                    this.Text = InsertAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, InsertAction.Title);
+                    this.Text = InsertAction == null || InsertAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, InsertAction.Title);
                     break;
                 case BaseFormType.Update:
-                    this.Text = UpdateAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, UpdateAction.Title);
+                    this.Text = UpdateAction == null || UpdateAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, UpdateAction.Title);
                     break;
                 case BaseFormType.Delete:
-                    this.Text = DeleteAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, DeleteAction.Title);
+                    this.Text = DeleteAction == null || DeleteAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, DeleteAction.Title);
                     break;
                 case BaseFormType.Setup:
-                    this.Text = SetupAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, SetupAction.Title);
+                    this.Text = SetupAction == null || SetupAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, SetupAction.Title);
                     break;
                 case BaseFormType.View:
-                    this.Text = ViewAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, ViewAction.Title);
+                    this.Text = ViewAction == null || ViewAction.Title.Trim() == "" ? this.Text : string.Format("{0} - {1}", this.Text, ViewAction.Title);
                     break;
             }
             #endregion
@@ -321,7 +321,10 @@ namespace Welvovel.Core.Forms
                             else if (ProcessAction != null)
                                 ProcessAction(sender, e);
                             if (e.Cancel || ErrorCollections.Count > 0)
+                            {
+                                e.Cancel = true;
                                 return;
+                            }
 
                         }
                         break;
@@ -487,8 +490,8 @@ namespace Welvovel.Core.Forms
         /// </summary>
         private void SetupComponentAccessByList(Control control)
         {
-            // Walks the control tree depth first over a copied list of children. Labels, group
-            // boxes and masked text boxes are enabled. TextBox and RichTextBox become read-only,
+            // Walks the control tree depth first over a copied list of children. Labels and group
+            // boxes are enabled. TextBox, RichTextBox and MaskedTextBox become read-only,
             // so their text can still be selected. Accept and cancel buttons and panels keep their
             // state, MaskInputCtrl switches to its read-only state, and everything else is
             // disabled. Children of a disabled control are still visited.
@@ -518,7 +521,7 @@ namespace Welvovel.Core.Forms
                 }
                 else if (x is MaskedTextBox)
                 {
-                    x.Enabled = true;
+                    (x as MaskedTextBox).ReadOnly = true;
                 }
                 else if (x is Panel && x.Name == "_PanelData")
                 {
