@@ -68,6 +68,13 @@ namespace Welvovel.Core.Forms.Components
         }
         public void Insert(int index, ContextMenuItem item) { List.Insert(index, item); }
         public void Remove(ContextMenuItem item) { List.Remove(item); }
+        protected override void OnRemove(int index, object value)
+        {
+            base.OnRemove(index, value);
+            ContextMenuItem item = value as ContextMenuItem;
+            if (item != null)
+                OnItemRemoved(new ContextMenuItemActionArgs(item));
+        }
 
         protected virtual void OnItemAdded(ContextMenuItemActionArgs e)
         {
