@@ -247,6 +247,8 @@ namespace Welvovel.Core.Forms.Controls
         private BrowseDataPanelBackgroundStyle _BackgroundStyle = BrowseDataPanelBackgroundStyle.Default;
         // фон компонента
         private ContextMenuStrip _UserContextMenuStrip = null;
+        // элементы меню пользователя, перенесённые на панель
+        private ToolStripItem[] _UserContextMenuStripItems = null;
         // меню пользователя
         private ContextMenuData _UserContextMenuData = null; // меню пользователя
         private BrowseDataAdapter _DataAdapter = null;
@@ -284,6 +286,7 @@ namespace Welvovel.Core.Forms.Controls
             set
             {
                 _UserContextMenuStrip = value;
+                _UserContextMenuStripItems = null;
                 // Setting either user menu rebuilds the whole toolbar, system buttons included.
                 CheckInterfaceUserButtons();
             }
@@ -585,7 +588,7 @@ namespace Welvovel.Core.Forms.Controls
                 // The separator between system and user buttons shows only when at least one of
                 // the sort, find, columns or save buttons is enabled and a user menu has at least
                 // one item. The terms and refresh flags do not count toward this.
-                _sysmnuSeparator.Visible = (_ShowSystemButtonsSortOrder || _ShowSystemButtonsFind || _ShowSystemButtonsColumns || _ShowSystemButtonsSave) && ((_UserContextMenuStrip != null && _UserContextMenuStrip.Items.Count > 0) || (_UserContextMenuData != null && _UserContextMenuData.Items.Count > 0));
+                _sysmnuSeparator.Visible = (_ShowSystemButtonsSortOrder || _ShowSystemButtonsFind || _ShowSystemButtonsColumns || _ShowSystemButtonsSave) && ((_UserContextMenuStrip != null && (_UserContextMenuStrip.Items.Count > 0 || (_UserContextMenuStripItems?.Length ?? 0) > 0)) || (_UserContextMenuData != null && _UserContextMenuData.Items.Count > 0));
             }
         }
 
@@ -611,11 +614,13 @@ namespace Welvovel.Core.Forms.Controls
             if (_UserContextMenuStrip != null)
             {
                 // создать меню
-                var contextMenuItemCollection = _UserContextMenuStrip.Items;
+                if (_UserContextMenuStrip.Items.Count > 0)
+                    _UserContextMenuStripItems = (_UserContextMenuStripItems ?? new ToolStripItem[0]).Concat(_UserContextMenuStrip.Items.OfType<ToolStripItem>()).ToArray();
+                var contextMenuItemCollection = _UserContextMenuStripItems ?? new ToolStripItem[0];
                 // The text color is applied only while the toolbar is being built. Changing
                 // UserContextMenuTextColor has no visible effect until the user buttons are
                 // rebuilt.
-                contextMenuItemCollection.OfType<ToolStripItem>().ToList().ForEach(x => x.ForeColor = _UserContextMenuTextColor);
+                contextMenuItemCollection.ToList().ForEach(x => x.ForeColor = _UserContextMenuTextColor);
                 // A ToolStripItem belongs to one ToolStrip at a time, so adding the strip's items
                 // to the toolbar moves them there. After this, the strip's own Items count drops
                 // accordingly.
