@@ -73,9 +73,11 @@ namespace Welvovel.Core.Forms.Controls
             ColumnsDataset.ColumnsTable.AcceptChanges();
 
             ReorderColumns();            
-            // The moved row is selected again at its new position, one step up.
-            ColumnsGridView.Rows[indexRow-1].Selected = true;
-            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow - 1];
+            // The moved row is selected again at its new position in the grid.
+            indexRow = ColumnsGridView.Rows.Cast<DataGridViewRow>()
+                .First(x => x.DataBoundItem is DataRowView && ((DataRowView)x.DataBoundItem).Row == newR).Index;
+            ColumnsGridView.Rows[indexRow].Selected = true;
+            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow];
         }
 
         private void MoveDownRow()
@@ -97,8 +99,10 @@ namespace Welvovel.Core.Forms.Controls
             ColumnsDataset.ColumnsTable.AcceptChanges();
 
             ReorderColumns();            
-            ColumnsGridView.Rows[indexRow + 1].Selected = true;
-            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow + 1];         
+            indexRow = ColumnsGridView.Rows.Cast<DataGridViewRow>()
+                .First(x => x.DataBoundItem is DataRowView && ((DataRowView)x.DataBoundItem).Row == newR).Index;
+            ColumnsGridView.Rows[indexRow].Selected = true;
+            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow];         
         }
 
         private void ReorderColumns()
