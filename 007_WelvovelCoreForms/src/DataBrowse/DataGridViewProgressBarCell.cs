@@ -83,8 +83,8 @@ namespace Welvovel.Core.Forms.DataBrowse
 
 		    try
             {
-				// A null or non-numeric value throws here, and the catch ends painting before
-				// anything is drawn.
+				// A null or non-numeric value throws here, and the catch then paints only the
+				// background, border and selection.
 				float currentValue = float.Parse(value.ToString());
             	
 				//Need to check for divide by zero.
@@ -159,6 +159,7 @@ namespace Welvovel.Core.Forms.DataBrowse
 			catch(System.Exception)
 			{
 				// Установка на точку останова здесь для просмотра любых исключений.
+				base.Paint(g, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
 			}
 		}
 	}
