@@ -92,6 +92,7 @@ namespace Welvovel.Core.Forms
                 };
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     result = box.SelectedIndex + 1;
+                f.Controls.Remove(box);
             }
             return result;
         }
