@@ -49,7 +49,7 @@ namespace Welvovel.Core.Report.RDL
 			value += "<Query>";
 			value += String.Format("<DataSourceName>{0}</DataSourceName>", DataSource);
 			// A null query still emits an empty CommandText element.
-			if (Query != null) value += String.Format("<CommandText>{0}</CommandText>", Query);
+			if (Query != null) value += String.Format("<CommandText>{0}</CommandText>", System.Security.SecurityElement.Escape(Query));
 			else value += "<CommandText />";
 			value += "</Query>";
 			if (Fields != null) value += Fields.ToReport();
