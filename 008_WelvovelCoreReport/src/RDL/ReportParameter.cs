@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 
 namespace Welvovel.Core.Report.RDL {
     /// <summary>
@@ -64,12 +65,12 @@ namespace Welvovel.Core.Report.RDL {
         public string ToReport() {
             string RetValue = "";
 
-            RetValue += $"<ReportParameter Name=\"{Name}\">";
+            RetValue += $"<ReportParameter Name=\"{SecurityElement.Escape(Name)}\">";
 
             RetValue += $"<DataType>{DataType}</DataType>";
             // Null optional values leave their element out. An empty string still writes an empty
             // element.
-            RetValue += (Prompt == null ? "" : $"<Prompt>{Prompt}</Prompt>");
+            RetValue += (Prompt == null ? "" : $"<Prompt>{SecurityElement.Escape(Prompt)}</Prompt>");
             RetValue += (AllowBlank == null ? "" : $"<AllowBlank>{AllowBlank}</AllowBlank>");
             RetValue += (Nullable == null ? "" : $"<Nullable>{Nullable}</Nullable>");
             RetValue += (Hidden == null ? "" : $"<Hidden>{Hidden}</Hidden>");
