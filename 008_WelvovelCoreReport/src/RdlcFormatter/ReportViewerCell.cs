@@ -136,7 +136,9 @@ namespace Welvovel.Core.Report.RdlcFormatter
                   // as one document. Any parse or formatting failure is swallowed, and the clone
                   // is returned with whatever was replaced so far.
                   String _Result = "<VALUE>"+  ((ReportViewerData)Data).Value +"</VALUE>";
-                  XDocument _XDocument = XDocument.Parse(_Result);
+                  XDocument _XDocument = XDocument.Parse(_Result, LoadOptions.PreserveWhitespace);
+                  if (_XDocument.Root.HasElements)
+                      ((ReportViewerData)_MyData).Value = String.Concat(_XDocument.Root.Nodes().Select(n => n.ToString(SaveOptions.DisableFormatting)));
                   foreach (XElement _El in _XDocument.Root.Elements())
                   {
                       string _ElStr = _El.ToString(SaveOptions.DisableFormatting);
@@ -161,7 +163,7 @@ namespace Welvovel.Core.Report.RdlcFormatter
                       {
                           if (Row.Table.Columns.Contains(_Field) && Row[_Field] != DBNull.Value)
                           {
-                              if (_Mask == "NOT MASK")
+                              if (_Mask == "NOT MASK" || _Action == "SUM" || _Action == "COUNT" || _Action == "IDENTITY")
                                   _Value = Row[_Field] == null ? "" : Row[_Field].ToString();
                               else
                               { 
