@@ -249,8 +249,9 @@ namespace Welvovel.Core.Report.RdlcFormatter
             else
                 _StrSize = "1";
 
-            // Double.Parse uses the current culture and throws on text it cannot parse.
-            _Size = Double.Parse(_StrSize);
+            // A comma is read as a dot and Double.Parse uses the invariant culture; it throws on
+            // text it cannot parse.
+            _Size = Double.Parse(_StrSize.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             // Every child element becomes a sub-column regardless of its tag name, and the parse
             // recurses through the whole tree.
