@@ -107,7 +107,7 @@ namespace Welvovel.Core.Report.RdlcFormatter
 			}
 
 			Section += "</ReportItems>";
-			Section += ReportViewerStyle.DefaultBodyStyle();
+			Section += "<Style>" + ReportViewerStyle.DefaultBodyStyle().ToString() + "</Style>";
 			Section += "</Body>";
 			// Width is written in inches with a dot as the separator, no matter what the culture
 			// is.
