@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -208,21 +209,20 @@ namespace Welvovel.Core.Report
                                     {
                                         switch (x.Name.ToString().ToUpper())
                                         {
-                                            // The dot is replaced by a comma before a
-                                            // culture-dependent parse, so "29.7" parses only under
-                                            // a culture with a comma decimal separator and
-                                            // otherwise fails into the error row.
-                                            case "PAGEHEIGHT": _Page.Height = double.Parse(x.Value.Replace(".", ",")); break;
-                                            case "PAGEWIDTH": _Page.Width = double.Parse(x.Value.Replace(".", ","));
+                                            // A comma is replaced by a dot before an invariant
+                                            // culture parse, so "29.7" and "29,7" both parse
+                                            // the same on any machine.
+                                            case "PAGEHEIGHT": _Page.Height = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
+                                            case "PAGEWIDTH": _Page.Width = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture);
                                                 // Every column is resized, including the hidden 24
                                                 // one added by the constructor.
                                                 _Table.Columns.ForEach(xx => xx.Size = _Page.Width);
                                                                          break;
-                                            case "LEFTMARGIN": _Page.LeftMargin = double.Parse(x.Value.Replace(".", ",")); break;
-                                            case "RIGHTMARGIN": _Page.RightMargin = double.Parse(x.Value.Replace(".", ",")); break;
-                                            case "TOPMARGIN": _Page.TopMargin = double.Parse(x.Value.Replace(".", ",")); break;
-                                            case "BOTTOMMARGIN": _Page.BottomMargin = double.Parse(x.Value.Replace(".", ",")); break;
-                                            case "COLUMNSPACING": _Page.ColumnSpacing = double.Parse(x.Value.Replace(".", ",")); break;
+                                            case "LEFTMARGIN": _Page.LeftMargin = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
+                                            case "RIGHTMARGIN": _Page.RightMargin = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
+                                            case "TOPMARGIN": _Page.TopMargin = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
+                                            case "BOTTOMMARGIN": _Page.BottomMargin = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
+                                            case "COLUMNSPACING": _Page.ColumnSpacing = double.Parse(x.Value.Replace(",", "."), CultureInfo.InvariantCulture); break;
                                         }
                                     });
                             }
