@@ -120,6 +120,14 @@ namespace Welvovel.Shell
                             }
                             else
                                 PNode = найденный;
+                            if (j == h)
+                            {
+                                TreeNode leaf = new TreeNode(item.ItemName);
+                                leaf.Tag = item;
+                                leaf.ToolTipText = item.ItemName;
+                                PNode.Nodes.Add(leaf);
+                                PNode = treeApplications.Nodes[0];
+                            }
                         }
                         else
                         {
