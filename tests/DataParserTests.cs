@@ -16,6 +16,7 @@ namespace Welvovel.Tests
             try
             {
                 Assert.Equal("12345", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1", "=12345(kg)\r"));
+                Assert.Equal("5", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1", "=5(kg)"));
                 Assert.Equal("123", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1", "=123.5(kg)\r"));
                 Assert.Equal("123,5", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1v2", "=123.5(kg)\r"));
                 Assert.Equal("00012345", DataParser.DECODE_COM_DEVICE("CI_5010A", "00012345 kg\r\n"));
@@ -39,7 +40,7 @@ namespace Welvovel.Tests
         [Fact]
         public void FramesWithoutAReadingDecodeToZeroOrNothing()
         {
-            Assert.Equal("0", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1", "=5(kg)"));
+            Assert.Equal("0", DataParser.DECODE_COM_DEVICE("KELI_XK3118T1", "=(kg)"));
             Assert.Equal(string.Empty, DataParser.DECODE_COM_DEVICE("CI_5010A", "   "));
             Assert.Equal("0,00", DataParser.DECODE_COM_DEVICE("XK3190-C8", "+123"));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace Protocols.Calsarel
@@ -120,8 +121,8 @@ namespace Protocols.Calsarel
                 lp = Data.IndexOf("(kg)") - 1;
                 fp = Data.IndexOf("=") + 1;
 
-                // This reduces to fp < lp. A value of one character, as in "=5(kg)", returns "0".
-                if (!(fp <= lp && lp > fp))
+                // This reduces to fp <= lp. An empty value returns "0".
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -167,7 +168,7 @@ namespace Protocols.Calsarel
                 lp = Data.IndexOf("(kg)") - 1;
                 fp = Data.IndexOf("=") + 1;
 
-                if (!(fp <= lp && lp > fp))
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -176,7 +177,7 @@ namespace Protocols.Calsarel
             {
                 S = "0";
             }
-            S = S.Replace('.', ',');
+            S = S.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
             decimal dValue = 0;
             int iValue = 0;
@@ -213,7 +214,7 @@ namespace Protocols.Calsarel
                 // The +3 skips "ww" and one more character. Without "ww", fp is 2.
                 fp = Data.IndexOf("ww") + 3;
 
-                if (!(fp <= lp && lp > fp))
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -247,7 +248,7 @@ namespace Protocols.Calsarel
                 // The +3 skips "wn" and one separator character.
                 fp = Data.IndexOf("wn") + 3;
 
-                if (!(fp <= lp && lp > fp))
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -284,7 +285,7 @@ namespace Protocols.Calsarel
                 // The marker is "ww", although the format note above shows "wn".
                 fp = Data.IndexOf("ww") + 3;
 
-                if (!(fp <= lp && lp > fp))
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -319,7 +320,7 @@ namespace Protocols.Calsarel
                 // The first character (a status or sign position) is always skipped.
                 fp = 1;
 
-                if (!(fp <= lp && lp > fp))
+                if (!(fp <= lp))
                     return S;
 
                 S = Data.Substring(fp, lp - fp + 1).Trim();
@@ -337,9 +338,15 @@ namespace Protocols.Calsarel
             // x xx000000 xx  xxxxxxxx xxx
             // 1  8_15      19 20_27   28
             string S = "0";
-            // There is no null check. Trimmed input shorter than 15 characters throws here, and
-            // that is not caught.
-            S = Data.Trim().Substring(8, 7).Trim();
+            // Null input or trimmed input shorter than 15 characters returns "0".
+            try
+            {
+                S = Data.Trim().Substring(8, 7).Trim();
+            }
+            catch
+            {
+                return "0";
+            }
             // Only the integer part is kept. Example: "559.96" becomes "559".
             if (S.Contains('.'))
             {
@@ -354,13 +361,20 @@ namespace Protocols.Calsarel
         {
             string S = "0";
             //[STX]â+035.42k[CR] -> +035.42k
-            S = Data.Trim().Replace("o","").Substring(1, 9).Trim().Replace(" ", "");
+            try
+            {
+                S = Data.Trim().Replace("o","").Substring(1, 9).Trim().Replace(" ", "");
+            }
+            catch
+            {
+                return "0";
+            }
             double dVal = 0;
 
             try
             {
                 // The factor 100 turns two decimals into whole units. Example: 35.42 becomes 3542.
-                dVal = (double.Parse(S.Replace('.', (','))))* 100;
+                dVal = (double.Parse(S.Replace(',', '.'), CultureInfo.InvariantCulture))* 100;
             }
             catch
             {
@@ -415,9 +429,8 @@ namespace Protocols.Calsarel
             // undecoded.
             if (StrTemp.Length > EndPacketSymbol)
             {
-                string sOperation = StrTemp.Substring(0, 2); //sOperation has to be #pr or #dataval
-                // Only the first two characters are compared, so only a two-character StableString
-                // can ever match.
+                string sOperation = StrTemp.Substring(0, StableString.Length); //sOperation has to be #pr or #dataval
+                // The leading characters are compared over the full length of StableString.
                 if (sOperation == StableString)
                 {
                     encode = StrTemp[SignPosition];
@@ -494,10 +507,9 @@ namespace Protocols.Calsarel
                 Data = Data.Trim().ToUpper();
                 //(STX)n,1288599 kg ETX  ETX:0x04 I 
                 //           10          
-                if(Data.ToUpper().Contains("KG") && Data.Length > 8)
+                if(Data.ToUpper().Contains("KG") && Data.Length > 16)
                 {
-                    // The length check only requires more than 8 characters, but this needs 17.
-                    // Shorter text throws and is not caught.
+                    // The length check ensures the 17 characters this needs; shorter text returns "0".
                     S = Data.Substring(9, 8).Trim(); // кол-во цифр 16 последняя
                 }
             }
