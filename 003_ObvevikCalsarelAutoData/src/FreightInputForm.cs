@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -180,10 +181,10 @@ namespace Obvevik.Calsarel.Auto.Data
         {
             try
             {
-                // Both fields are parsed after swapping the dot for a comma, so parsing depends on
-                // a culture that uses a comma as decimal separator. Example: "20.50" and "5.25"
-                // give "15.25". Text that fails to parse leaves netto unchanged.
-                iWeightNetto.Text = (decimal.Parse(iWeightBrutto.Text.Replace(".", ",")) - decimal.Parse(iWeightTara.Text.Replace(".", ","))).ToString().Replace(",", ".");
+                // Both fields are parsed with the invariant culture after swapping a comma for a
+                // dot, so "20.50" and "20,50" read the same on any machine. Example: "20.50" and
+                // "5.25" give "15.25". Text that fails to parse leaves netto unchanged.
+                iWeightNetto.Text = (decimal.Parse(iWeightBrutto.Text.Replace(",", "."), CultureInfo.InvariantCulture) - decimal.Parse(iWeightTara.Text.Replace(",", "."), CultureInfo.InvariantCulture)).ToString().Replace(",", ".");
             }
             catch
             {
@@ -202,11 +203,11 @@ namespace Obvevik.Calsarel.Auto.Data
         }
         private void UpdateAction_ApplyData(object sender, FormClosingEventArgs e)
         {
-            // Uses the same comma-swapping parse as the netto update. Netto is recomputed here
-            // rather than read from its field, so the stored value always equals brutto minus
+            // Uses the same culture-independent parse as the netto update. Netto is recomputed
+            // here rather than read from its field, so the stored value always equals brutto minus
             // tara.
-            Entity.Brutto.Value = decimal.Parse(iWeightBrutto.Text.Replace(".", ","));
-            Entity.Tara.Value = decimal.Parse(iWeightTara.Text.Replace(".", ","));
+            Entity.Brutto.Value = decimal.Parse(iWeightBrutto.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+            Entity.Tara.Value = decimal.Parse(iWeightTara.Text.Replace(",", "."), CultureInfo.InvariantCulture);
             Entity.Netto.Value = Entity.Brutto.Value - Entity.Tara.Value;
         }
         private void FreightInputForm_Load(object sender, EventArgs e)
