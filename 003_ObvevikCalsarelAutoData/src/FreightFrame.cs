@@ -112,8 +112,9 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (form.ShowDialog(Welvovel.Core.Forms.ApplicationBaseForm.BaseFormType.Insert) == DialogResult.OK)
                 {
                     // Refresh rebuilds the rows, so the edited entry is selected again by Id only
-                    // after it.
-                    browseDataAdapter.Refresh();
+                    // after it. The panel's Refresh also re-evaluates the commands, which the first
+                    // freight of an empty list enables.
+                    browseDataPanel.Refresh();
                     browseDataAdapter.SetCurrentRow("Id", form.Entity.Id);
                 }
             }
