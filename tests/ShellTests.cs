@@ -29,7 +29,7 @@ namespace Welvovel.Tests
             this.db = db;
             Directory.CreateDirectory(dir);
             foreach (string f in new[] { "AppSettings.xml", "Applications.xml", "ShellResources.resx" })
-                File.Copy(Path.Combine(Database.RepoRoot, "009_WelvovelShell", "src", f), Path.Combine(dir, f));
+                File.Copy(Path.Combine(Database.RepoRoot, "Welvovel.Shell", "src", f), Path.Combine(dir, f));
             Catalog(AppDomain.CurrentDomain.BaseDirectory);
             Directory.SetCurrentDirectory(dir);
         }
