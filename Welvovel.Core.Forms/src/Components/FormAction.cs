@@ -1,55 +1,66 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
 namespace Welvovel.Core.Forms.Components
 {
-    partial class FormAction
+    /// <summary>
+    /// компонент заполнения формы данными
+    /// </summary>
+    public partial class FormAction : Component
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        public FormAction()
-        {
-            InitializeComponent();
-            Title = string.Empty;
-        }
         /// <summary>
-        /// Title is not set here, so a component built through this constructor keeps Title null
-        /// until the designer or caller assigns it.
+        /// Load and setup handlers get plain EventArgs; the apply, check and action handlers get
+        /// FormClosingEventArgs, so they can set Cancel to keep the form open.
         /// </summary>
-        public FormAction(System.ComponentModel.IContainer container)
-        {
-            // The container disposes this component when it is disposed itself; a null container
-            // throws before InitializeComponent runs.
-            container.Add(this);
-            InitializeComponent();
-        }
+        public delegate void _LoadData(object sender, EventArgs e);
+        public delegate void _SetupView(object sender, EventArgs e);
+        public delegate void _ApplyData(object sender, FormClosingEventArgs e);
+        public delegate void _CheckItems(object sender, FormClosingEventArgs e);
+        public delegate void _ProcessAction(object sender, FormClosingEventArgs e);
 
-        /// <summary> 
-        /// Clean up any resources being used.
+        private const string FORM_PROPERTY = "Параметры";
+        private const string FORM_PROPERTY_EVENTS = "События";
+
+        [Browsable(true), Category(FORM_PROPERTY), Description("Наименование")]
+        public string Title { get; set; }
+
+        /// <summary>
+        /// The Category and Description strings are what the designer's property grid shows for
+        /// these events.
         /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // Only the inner container is released, and only on explicit disposal, not from a
-            // finalizer.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        [Description("Вычитка данных"), Category(FORM_PROPERTY_EVENTS)]
+        public virtual event _LoadData LoadData;
+        [Description("Установка значений формы перед показом"), Category(FORM_PROPERTY_EVENTS)]
+        public virtual event _SetupView SetupView;
+        [Description("Сохранение значений перед закрытием формы"), Category(FORM_PROPERTY_EVENTS)]
+        public virtual event _ApplyData ApplyData;
+        [Description("Проверка значений перед сохранением"), Category(FORM_PROPERTY_EVENTS)]
+        public virtual event _CheckItems CheckItems;
+        [Description("Выполнение действий"), Category(FORM_PROPERTY_EVENTS)]
+        public virtual event _ProcessAction ProcessAction;
 
-        #region Component Designer generated code
-
-        /// <summary> 
-        /// Required method for Designer support - do not modify 
-        /// the contents of this method with the code editor.
+        /// <summary>
+        /// Each IsOn property is true when at least one handler is attached, so a form can skip a
+        /// step no one handles.
         /// </summary>
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-        }
+        public virtual bool IsOnLoadData { get { return LoadData != null; } }
+        /// <summary>
+        /// Each On method is public and does nothing when no handler is attached; handlers run in
+        /// the order they were added.
+        /// </summary>
+        public virtual void OnLoadData(object sender, EventArgs e) { if (LoadData != null) LoadData(sender, e); }
 
-        #endregion
-    } 
+        public virtual bool IsOnSetupView { get { return SetupView != null; } }
+        public virtual void OnSetupView(object sender, EventArgs e) { if (SetupView != null) SetupView(sender, e); }
+
+        public virtual bool IsOnApplyData { get { return ApplyData != null; } }
+        public virtual void OnApplyData(object sender, FormClosingEventArgs e) { if (ApplyData != null) ApplyData(sender, e); }
+
+        public virtual bool IsOnCheckItems { get { return CheckItems != null; } }
+        public virtual void OnCheckItems(object sender, FormClosingEventArgs e) { if (CheckItems != null) CheckItems(sender, e); }
+
+        public virtual bool IsOnProcessAction { get { return ProcessAction != null; } }
+        public virtual void OnProcessAction(object sender, FormClosingEventArgs e) { if (ProcessAction != null) ProcessAction(sender, e); }
+    }
 }
