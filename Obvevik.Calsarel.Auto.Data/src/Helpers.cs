@@ -36,10 +36,10 @@ namespace Obvevik.Calsarel.Auto.Data
         
     }
 
-    public static Image StringtoImage(string mb)
+    public static Image StringtoImage(string base64)
     {
       // Text that is not valid Base64 throws FormatException here, before any image decoding.
-      byte[] bytes = Convert.FromBase64String(mb);
+      byte[] bytes = Convert.FromBase64String(base64);
       // The stream must stay open for the lifetime of the returned image, so it is not disposed here.
       MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length);
       return Image.FromStream(ms, true);

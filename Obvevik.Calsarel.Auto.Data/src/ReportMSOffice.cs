@@ -83,7 +83,7 @@ namespace Obvevik.Calsarel.Auto.Data
 
         private void ReplaceWordValue(Microsoft.Office.Interop.Word.Application app, string Source = null, string Target = null)
         {
-            object @new = Missing.Value;
+            object missing = Missing.Value;
             var f = app.Selection.Find;
             object shouldReplaceOnAll = WdReplace.wdReplaceAll;
 
@@ -95,7 +95,7 @@ namespace Obvevik.Calsarel.Auto.Data
 
             // Only the eleventh argument, Replace, is set to replace all; the rest pass Missing to
             // keep Word's own settings.
-            f.Execute(ref @new, ref @new, ref @new, ref @new, ref @new, ref @new, ref @new, ref @new, ref @new, ref @new, ref shouldReplaceOnAll, ref @new, ref @new, ref @new, ref @new);
+            f.Execute(ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref shouldReplaceOnAll, ref missing, ref missing, ref missing, ref missing);
         }
 
         /// <summary>
@@ -117,9 +117,9 @@ namespace Obvevik.Calsarel.Auto.Data
         {
             get
             {
-                using (RegistryKey wordRegKey = Registry.ClassesRoot.OpenSubKey("Excel.Application"))
+                using (RegistryKey excelRegKey = Registry.ClassesRoot.OpenSubKey("Excel.Application"))
                 {
-                    return wordRegKey != null;
+                    return excelRegKey != null;
                 }
             }
         }

@@ -188,10 +188,10 @@ namespace Obvevik.Calsarel.Auto.Data
             _find.Replacement.Text = Target != null ? Target : "";
             // This is passed in the Replace position, so every match in the document is replaced,
             // not just the first one.
-            object _wrapfind = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
+            object _replaceAll = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
             _find.Execute(
                 ref _missing, ref _missing, ref _missing, ref _missing, ref _missing, ref _missing,
-                ref _missing, ref _missing, ref _missing, ref _missing, ref _wrapfind, ref _missing,
+                ref _missing, ref _missing, ref _missing, ref _missing, ref _replaceAll, ref _missing,
                 ref _missing, ref _missing, ref _missing
             );
         }

@@ -417,7 +417,7 @@ namespace Protocols.Calsarel
             string StrTemp = string.Empty;
             // Any bytes before StableString are discarded.
             int position = Data.IndexOf(StableString);
-            char encode;      
+            char sign;      
             
             // Without StableString the result is empty text.
             if(position < 0)
@@ -433,14 +433,14 @@ namespace Protocols.Calsarel
                 // The leading characters are compared over the full length of StableString.
                 if (sOperation == StableString)
                 {
-                    encode = StrTemp[SignPosition];
+                    sign = StrTemp[SignPosition];
                     // SignPosition and both data positions count from the start of StableString,
                     // not from the start of Data.
                     StrTemp = StrTemp.Substring(DataStartPosition, DataLastPosition-DataStartPosition);
                     StrTemp = StrTemp.Trim();
                     // Only a minus sign is restored; a plus sign is dropped.
-                    if (encode == '-')
-                        StrTemp = encode.ToString() + StrTemp;
+                    if (sign == '-')
+                        StrTemp = sign.ToString() + StrTemp;
 
                     // Only the first comma, or else the first dot, is removed. Example: "360.31"
                     // becomes "36031", so the value is scaled by the count of decimals.

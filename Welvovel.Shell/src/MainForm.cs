@@ -111,15 +111,15 @@ namespace Welvovel.Shell
                         // folders and Ledger is the leaf carrying the item.
                         if (x != item.ItemName || j < h)
                         {
-                            var найденный = ShellFormHelper.FindTreeChildItem(PNode, x, false);
-                            if (найденный == null)
+                            var existingNode = ShellFormHelper.FindTreeChildItem(PNode, x, false);
+                            if (existingNode == null)
                             {
                                 TreeNode nd = new TreeNode(x);
                                 PNode.Nodes.Add(nd);
                                 PNode = nd;
                             }
                             else
-                                PNode = найденный;
+                                PNode = existingNode;
                             if (j == h)
                             {
                                 TreeNode leaf = new TreeNode(item.ItemName);
@@ -156,8 +156,8 @@ namespace Welvovel.Shell
                 .FindAll(f => f.Text == Item.ItemName)
                 .ForEach(x => { x.Remove(); });
 
-            var любимый = FavoritesList.Items.OfType<ListViewItem>().ToList().FindAll(f => f.Text == Item.ItemName);
-            if (любимый.Count == 0)
+            var sameNameItems = FavoritesList.Items.OfType<ListViewItem>().ToList().FindAll(f => f.Text == Item.ItemName);
+            if (sameNameItems.Count == 0)
             {
                 // This key matches the "AppIcon." resource keys indexed in LoadFavoritesList.
                 // "Orders" gives "AppIcon.Orders". A missing key falls back to image 0 from the
@@ -201,12 +201,12 @@ namespace Welvovel.Shell
             FavoritesList.Items.OfType<ListViewItem>().ToList()
                 .ForEach(x =>
                 {
-                    var del = x.Tag as ApplicationMenuItem;
-                    XmlElement hitem = doc.CreateElement("Favorite");
+                    var menuItem = x.Tag as ApplicationMenuItem;
+                    XmlElement favoriteElement = doc.CreateElement("Favorite");
                     // The entry is stored by StartFrame, which LoadFavoritesList matches back
                     // against the menu items.
-                    hitem.InnerText = del.StartFrame;
-                    _root.AppendChild(hitem);
+                    favoriteElement.InnerText = menuItem.StartFrame;
+                    _root.AppendChild(favoriteElement);
                 });
 
             if (File.Exists(appFile))
@@ -221,12 +221,12 @@ namespace Welvovel.Shell
             try
             {
                 // This needs ExtResources, so LoadResource must run first.
-                var nd = ExtResources.ProperiesAdditional.ResourceList().OfType<Object>().ToList()
+                var appIcons = ExtResources.ProperiesAdditional.ResourceList().OfType<Object>().ToList()
                     .OfType<DictionaryEntry>().ToList()
                     .Where(x => (x.Key as String).StartsWith("AppIcon."))
                     .Select(z => new KeyValuePair<String, Object>(z.Key.ToString(), z.Value)).ToArray();
 
-                nd.ToList<KeyValuePair<String, Object>>()
+                appIcons.ToList<KeyValuePair<String, Object>>()
                     .ForEach(x =>
                     {
                         // The index is taken before Add, so it equals the slot the bitmap lands
@@ -243,11 +243,11 @@ namespace Welvovel.Shell
                 if (File.Exists(appFile))
                     doc.LoadXml(File.ReadAllText(appFile));
 
-                List<XmlNode> packages = doc.SelectNodes("Favorites/Favorite")?.OfType<XmlNode>()?.ToList() ?? new List<XmlNode>();
+                List<XmlNode> favoriteNodes = doc.SelectNodes("Favorites/Favorite")?.OfType<XmlNode>()?.ToList() ?? new List<XmlNode>();
 
                 FavoritesList.Items.Clear();
 
-                packages.ForEach(_favItem =>
+                favoriteNodes.ForEach(_favItem =>
                 {
                     // Saved entries with no matching StartFrame are dropped. The rest keep the
                     // file order.

@@ -493,9 +493,9 @@ namespace Welvovel.Core.Forms.Controls
                 {
                     // The combo holds BrowseDataAdapterOrderItem objects, and anything else yields
                     // null and is ignored.
-                    BrowseDataAdapterOrderItem orderize = (s as ToolStripComboBox).SelectedItem as BrowseDataAdapterOrderItem;
-                    if (orderize != null && DataAdapter != null)
-                        DataAdapter.SortOrder(orderize.OrderColumns, orderize.Direction);
+                    BrowseDataAdapterOrderItem orderItem = (s as ToolStripComboBox).SelectedItem as BrowseDataAdapterOrderItem;
+                    if (orderItem != null && DataAdapter != null)
+                        DataAdapter.SortOrder(orderItem.OrderColumns, orderItem.Direction);
                 }
             };
             // обработаем нажатие кнопки обновить

@@ -109,8 +109,8 @@ namespace Welvovel.Core.Shell
             string fileName = string.Empty;
             XElement cat = ApplicationsSettings.AppSettings().Descendants("applicationCatalog").FirstOrDefault();
 
-            XAttribute diryPath = cat != null ? cat.Attribute("fullpath") : null;
-            if (diryPath != null && diryPath.Value.ToString().Trim() != "")
+            XAttribute fullPathAttribute = cat != null ? cat.Attribute("fullpath") : null;
+            if (fullPathAttribute != null && fullPathAttribute.Value.ToString().Trim() != "")
                 fileName = System.IO.Path.Combine(cat.Value, Library);
             else
             {
