@@ -387,7 +387,7 @@ namespace App.AutoCalsarel
                                 _CamView.Left = this.Right + 1;
                                 _CamView.Top = this.Top;
                             };
-                        _CamView.Show((IWin32Window)this, _CamData);
+                        _CamView.Show(this, _CamData);
                     }
                 }
             }

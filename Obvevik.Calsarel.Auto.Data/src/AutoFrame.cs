@@ -114,7 +114,7 @@ namespace Obvevik.Calsarel.Auto.Data
                 AutoDataset.AutoRow Row = browseDataAdapter.GetCurrentRow<AutoDataset.AutoRow>();
                 // Assumes a current row exists; the UpdateCommand handlers only guarantee the
                 // table is non-empty.
-                Frm.Entity.Id.Value = long.Parse(Row.Id.ToString());
+                Frm.Entity.Id.Value = Row.Id;
                 if (Frm.ShowDialog(ApplicationBaseForm.BaseFormType.Update) == DialogResult.OK)
                 {
                     browseDataPanel.Refresh();
@@ -136,7 +136,7 @@ namespace Obvevik.Calsarel.Auto.Data
             using (AutoForm Frm = new AutoForm(ConnectionString))
             {
                 AutoDataset.AutoRow Row = browseDataAdapter.GetCurrentRow<AutoDataset.AutoRow>();
-                Frm.Entity.Id.Value = long.Parse(Row.Id.ToString());
+                Frm.Entity.Id.Value = Row.Id;
                 if (Frm.ShowDialog(ApplicationBaseForm.BaseFormType.Delete) == DialogResult.OK)
                 {
                     browseDataPanel.Refresh();
@@ -158,7 +158,7 @@ namespace Obvevik.Calsarel.Auto.Data
             using (AutoForm Frm = new AutoForm(ConnectionString))
             {
                 AutoDataset.AutoRow Row = browseDataAdapter.GetCurrentRow<AutoDataset.AutoRow>();
-                Frm.Entity.Id.Value = long.Parse(Row.Id.ToString());
+                Frm.Entity.Id.Value = Row.Id;
                 Frm.ShowDialog(ApplicationBaseForm.BaseFormType.View);
             }
         }

@@ -56,7 +56,7 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (frm.ShowDialog(ApplicationBaseForm.BaseFormType.Insert) == System.Windows.Forms.DialogResult.OK)
                 {
                     browseDataAdapter1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frm.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frm.Entity.Id.Value));
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Obvevik.Calsarel.Auto.Data
                     browseDataAdapter1.Refresh();
                     // Refresh rebuilds the grid, so the card's Id is reselected only afterwards;
                     // selecting first would be lost when the rows are reloaded.
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frm.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frm.Entity.Id.Value));
                 }
             }
         }
@@ -86,7 +86,7 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (frm.ShowDialog(ApplicationBaseForm.BaseFormType.Delete) == System.Windows.Forms.DialogResult.OK)
                 {
                     browseDataAdapter1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frm.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frm.Entity.Id.Value));
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (frm.ShowDialog(ApplicationBaseForm.BaseFormType.View) == System.Windows.Forms.DialogResult.OK)
                 {
                     browseDataAdapter1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frm.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frm.Entity.Id.Value));
                 }
             }
         }

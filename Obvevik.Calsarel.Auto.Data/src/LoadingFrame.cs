@@ -50,7 +50,7 @@ namespace Obvevik.Calsarel.Auto.Data
                     this.browseDataAdapter.Refresh();
                     // The dialog fills in the Id of the new row. The browse is reloaded first so
                     // that row exists before it is selected.
-                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt((loadingForm.Entity.Id as TBigInt).Value));
+                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt(loadingForm.Entity.Id.Value));
                 }
             }
         }
@@ -60,11 +60,11 @@ namespace Obvevik.Calsarel.Auto.Data
             using (LoadingForm loadingForm = new LoadingForm(this.SQLConnect))
             {
                 // The dialog loads its record by this Id, so it must be set before ShowDialog.
-                loadingForm.Entity.Id.SqlValueObj = (object)this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
+                loadingForm.Entity.Id.SqlValueObj = this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
                 if (loadingForm.ShowDialog(Welvovel.Core.Forms.ApplicationBaseForm.BaseFormType.ecmUpdate) == DialogResult.OK)
                 {
                     this.browseDataAdapter.Refresh();
-                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt((loadingForm.Entity.Id as TBigInt).Value));
+                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt(loadingForm.Entity.Id.Value));
                 }
             }
         }
@@ -73,11 +73,11 @@ namespace Obvevik.Calsarel.Auto.Data
         {
             using (LoadingForm loadingForm = new LoadingForm(this.SQLConnect))
             {
-                loadingForm.Entity.Id.SqlValueObj = (object)this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
+                loadingForm.Entity.Id.SqlValueObj = this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
                 if (loadingForm.ShowDialog(Welvovel.Core.Forms.ApplicationBaseForm.BaseFormType.ecmDelete) == DialogResult.OK)
                 {
                     this.browseDataAdapter.Refresh();
-                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt((loadingForm.Entity.Id as TBigInt).Value));
+                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt(loadingForm.Entity.Id.Value));
                 }
             }
         }
@@ -86,11 +86,11 @@ namespace Obvevik.Calsarel.Auto.Data
         {
             using (LoadingForm loadingForm = new LoadingForm(this.SQLConnect))
             {
-                loadingForm.Entity.Id.SqlValueObj = (object)this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
+                loadingForm.Entity.Id.SqlValueObj = this.browseDataAdapter.GetCurrentRow<LoadingDataset.LoadingRow>().Id;
                 if (loadingForm.ShowDialog(Welvovel.Core.Forms.ApplicationBaseForm.BaseFormType.ecmView) == DialogResult.OK)
                 {
                     this.browseDataAdapter.Refresh();
-                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt((loadingForm.Entity.Id as TBigInt).Value));
+                    this.browseDataAdapter.SetCurrentRow("Id", new TBigInt(loadingForm.Entity.Id.Value));
                 }
             }
         }

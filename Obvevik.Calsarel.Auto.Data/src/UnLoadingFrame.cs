@@ -56,7 +56,7 @@ namespace Obvevik.Calsarel.Auto.Data {
                     // A new copy of the id is passed, taken from the dialog's entity after it
                     // closes, so the point that was just saved stays selected once the list
                     // reloads.
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frmUnLoading.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frmUnLoading.Entity.Id.Value));
                 }
             }
         }
@@ -69,7 +69,7 @@ namespace Obvevik.Calsarel.Auto.Data {
                 frmUnLoading.Entity.Id.SqlValueObj = browseDataAdapter1.GetCurrentRow<UnLoadingDataset.UnloadingRow>().Id;
                 if (frmUnLoading.ShowDialog(ApplicationBaseForm.BaseFormType.Update) == System.Windows.Forms.DialogResult.OK) {
                     browseDataPanel1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frmUnLoading.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frmUnLoading.Entity.Id.Value));
                 }
             }
         }
@@ -79,7 +79,7 @@ namespace Obvevik.Calsarel.Auto.Data {
                 frmUnLoading.Entity.Id.SqlValueObj = browseDataAdapter1.GetCurrentRow<UnLoadingDataset.UnloadingRow>().Id;
                 if (frmUnLoading.ShowDialog(ApplicationBaseForm.BaseFormType.Delete) == System.Windows.Forms.DialogResult.OK) {
                     browseDataPanel1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frmUnLoading.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frmUnLoading.Entity.Id.Value));
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace Obvevik.Calsarel.Auto.Data {
                     // View does not change data, so only the adapter is refreshed here, not the
                     // whole panel.
                     browseDataAdapter1.Refresh();
-                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(((TBigInt)frmUnLoading.Entity.Id).Value));
+                    browseDataAdapter1.SetCurrentRow("Id", new TBigInt(frmUnLoading.Entity.Id.Value));
                 }
             }
         }

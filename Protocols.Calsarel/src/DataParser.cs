@@ -189,7 +189,7 @@ namespace Protocols.Calsarel
             else if (int.TryParse(S, out iValue))
                         return iValue.ToString();
                     else
-                        return S.ToString();
+                        return S;
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ namespace Protocols.Calsarel
                     S = Data.Substring(9, 8).Trim(); // кол-во цифр 16 последняя
                 }
             }
-            return string.Format("{0}",S);
+            return S;
         }
     }
 }

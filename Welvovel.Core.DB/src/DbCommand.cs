@@ -109,7 +109,7 @@ namespace Welvovel.Core.DB
                         parameter.DbType = param.SqlType;
                         // For text commands a missing value is sent as DBNull, and every parameter
                         // is sent as Input whatever its declared direction.
-                        object value = param.ParameterValue.IsValue ? (object)param.ParameterValue.SqlValue : null;
+                        object value = param.ParameterValue.IsValue ? param.ParameterValue.SqlValue : null;
                         parameter.Value = value ?? DBNull.Value;
                         // Size is set only for string types with a positive size, so a size of 0
                         // lets SqlClient infer it from the value.

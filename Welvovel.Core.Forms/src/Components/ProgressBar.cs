@@ -146,7 +146,7 @@ namespace Welvovel.Core.Forms.Components
                     if (Value > 0)
                     {
                         // As we doing this ourselves we need to draw the chunks on the progress bar
-                        Rectangle clip = new Rectangle(rec.X, rec.Y, (int)Math.Round(((float)Value / Maximum) * rec.Width), rec.Height);
+                        Rectangle clip = new Rectangle(rec.X, rec.Y, (int)Math.Round((Value / Maximum) * rec.Width), rec.Height);
                         g.FillRectangle(new SolidBrush(ForeColor), clip);
                     }
                     break;
@@ -156,7 +156,7 @@ namespace Welvovel.Core.Forms.Components
                     if (Value > 0)
                     {
                         // As we doing this ourselves we need to draw the chunks on the progress bar
-                        int fill = (int)Math.Round(((float)Value / Maximum) * rec.Height);
+                        int fill = (int)Math.Round((Value / Maximum) * rec.Height);
                         Rectangle clip = new Rectangle(rec.X, rec.Bottom - fill, rec.Width, fill);
                         g.FillRectangle(new SolidBrush(ForeColor), clip);
                     }

@@ -40,7 +40,7 @@ namespace Welvovel.Core.Forms.Controls
             // ColumnRealIndex keeps Index to find the grid column again.
             foreach (DataGridViewColumn col in cols.OfType<DataGridViewColumn>().OrderBy(x=>x.DisplayIndex).ToList())
             {
-                var tr = (BrowseDataPanelColumnsDataset.ColumnsTableRow) ColumnsDataset.ColumnsTable.NewColumnsTableRow();
+                var tr = ColumnsDataset.ColumnsTable.NewColumnsTableRow();
                 tr.ColumnName = col.Name;
                 tr.ColumnText = col.HeaderText;
                 tr.Visible = col.Visible;                

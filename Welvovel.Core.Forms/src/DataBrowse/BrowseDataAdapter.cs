@@ -307,7 +307,7 @@ namespace Welvovel.Core.Forms.DataBrowse
                     // without loading.
                     if (_GridView.DataSource != null && _GridView.DataSource is DataSet)
                     {
-                        dataTable = (_GridView.DataSource as DataSet).Tables[_GridView.DataMember] as DataTable;
+                        dataTable = (_GridView.DataSource as DataSet).Tables[_GridView.DataMember];
                         // Removing before adding keeps exactly one handler when InitializeAdapter
                         // is called more than once.
                         _GridView.CellDoubleClick -= new DataGridViewCellEventHandler(_dataGridView_CellDoubleClick);
@@ -608,10 +608,7 @@ namespace Welvovel.Core.Forms.DataBrowse
                 (_GridView.CurrentRow) ??
                 _GridView.Rows[0];
 
-            var obj = (((System.Data.DataRowView)Row.DataBoundItem).Row as DATA_TABLEROW_TYPE);
-
-            return
-                obj;
+            return ((System.Data.DataRowView)Row.DataBoundItem).Row as DATA_TABLEROW_TYPE;
         }
 
         /// <summary>
@@ -948,8 +945,8 @@ namespace Welvovel.Core.Forms.DataBrowse
             {
                 //Устанавливаем текущую запись
                 TString TempTName = new TString();
-                ((TBaseParameter)TempTName).SqlValueObj = e.Vaue;
-                SetCurrentRow(e.DataProperty, (TBaseParameter)TempTName);
+                TempTName.SqlValueObj = e.Vaue;
+                SetCurrentRow(e.DataProperty, TempTName);
                 
                 //Получим строку выбранную
                 DataGridViewSelectedRowCollection Rows = BrowseDataGridView.SelectedRows;

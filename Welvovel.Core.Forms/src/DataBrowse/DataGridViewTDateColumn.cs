@@ -22,7 +22,7 @@ namespace Welvovel.Core.Forms.DataBrowse
         /// Every column gets a DataGridViewTDateCell template, which calls FormatCellValue back for
         /// display.
         /// </summary>
-        public DataGridViewTDateColumn() : base((DataGridViewCell)(new DataGridViewTDateCell()))
+        public DataGridViewTDateColumn() : base(new DataGridViewTDateCell())
         {
 
         }
