@@ -218,8 +218,7 @@ namespace Obvevik.Calsarel.Auto.Data
 
         private void browseDataAdapter_SelectData(object sender, GetSelectDataDataAdapterEventArgs e)
         {
-            DataTable dataTable = new SQLDataClass(SqlConnect).LoadFreightPrice(e.Terms as FreightPriceTerms)?.FreightPrice ?? new FreightPriceDataset.FreightPriceDataTable();
-            e.DataTable = dataTable;
+            e.DataTable = new SQLDataClass(SqlConnect).LoadFreightPrice(e.Terms as FreightPriceTerms)?.FreightPrice ?? new FreightPriceDataset.FreightPriceDataTable();
         }
 
 

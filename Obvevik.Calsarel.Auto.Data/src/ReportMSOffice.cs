@@ -37,8 +37,7 @@ namespace Obvevik.Calsarel.Auto.Data
 
         public void ProcessCreateTTN(TRowId Id, Dictionary<string, string> defaultValues = null)
         {
-            var d = new SQLDataClass(ConnectionString);
-            var ds = d?.PrintTTNInfo(Id) ?? new DataSet();
+            var ds = new SQLDataClass(ConnectionString).PrintTTNInfo(Id) ?? new DataSet();
 
             // With no table or no rows, the method returns silently and no document is created or
             // opened.

@@ -176,21 +176,13 @@ namespace Welvovel.Core.DB
 
         public long Fill(DbCommand command, DataSet ds, MissingSchemaAction action)
         {
-            long iRet = 0;
-
             // "__tableName" is the DataTable name that receives the rows when the caller gives
             // none.
-            iRet = Fill(command, ds, "__tableName", action);
-
-            return iRet;
+            return Fill(command, ds, "__tableName", action);
         }
         public long Fill(DbCommand command, DataSet ds, string _TableName)
         {
-            long iRet = 0;
-
-            iRet = Fill(command, ds, _TableName, MissingSchemaAction.Add);
-
-            return iRet;
+            return Fill(command, ds, _TableName, MissingSchemaAction.Add);
         }
         public long Fill(DbCommand command, DataSet ds, string tableName, MissingSchemaAction action)
         {

@@ -98,9 +98,7 @@ namespace Welvovel.Core.Data
 
         protected virtual PropertyDescriptorCollection CreatePropDescCollection()
         {
-            PropertyDescriptor[] propDescArray = _propDescArray;
-
-            return new PropertyDescriptorCollection(propDescArray);
+            return new PropertyDescriptorCollection(_propDescArray);
         }
 
         /// <summary>

@@ -113,10 +113,9 @@ namespace Welvovel.Core.Data {
     }
 
     protected override object SqlToClient(IFormatProvider formatProvider,  object value) {
-      DateTime result = default (DateTime);
       // The result falls on the minimum date (year 1, January 1), so only its time part has
       // meaning. A count of 86400 or more runs into the following days.
-      return result.AddSeconds(Convert.ToInt32(value, formatProvider));
+      return default(DateTime).AddSeconds(Convert.ToInt32(value, formatProvider));
     }
 
     /// <summary>привести к правильному типу</summary>

@@ -150,8 +150,7 @@ namespace Welvovel.Core.Report
       string file = Path.Combine(tmpPath, Guid.NewGuid().ToString().Replace("-", "") + ".rdlc");
 
       // пишем во временный файл
-      string s = fmt.Process();
-      File.WriteAllText(file, s, Encoding.UTF8);
+      File.WriteAllText(file, fmt.Process(), Encoding.UTF8);
       // загружаем отчет в viewer
       this.reportViewer.LocalReport.ReportPath = file;
 

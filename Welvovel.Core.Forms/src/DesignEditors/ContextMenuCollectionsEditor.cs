@@ -75,8 +75,7 @@ namespace Welvovel.Core.Forms.DesignEditors
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             site = (context.Instance as IComponent).Site;
-            object result = base.EditValue(context, provider, value);
-            return result;
+            return base.EditValue(context, provider, value);
         }
     }
 }

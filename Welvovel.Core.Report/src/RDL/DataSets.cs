@@ -161,9 +161,7 @@ namespace Welvovel.Core.Report.RDL
 
 		public object Parse(string DataItem)
 		{
-			DataSource x = new DataSource("Name");
-
-			return x;
+			return new DataSource("Name");
 		}
 	}
 

@@ -119,9 +119,7 @@ namespace Welvovel.Core.Report.RDL
 
 		public object Parse(string DataItem)
 		{
-			Image x = new Image();
-
-			return x;
+			return new Image();
 		}
 	}
 }

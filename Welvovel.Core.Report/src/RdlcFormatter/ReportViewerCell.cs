@@ -245,8 +245,7 @@ namespace Welvovel.Core.Report.RdlcFormatter
 
                       // The replacement matches the element's unformatted text, so every identical
                       // placeholder is replaced at once.
-                      String x = ((ReportViewerData)_MyData).Value.Replace(_ElStr, _Value);
-                      ((ReportViewerData)_MyData).Value = x;
+                      ((ReportViewerData)_MyData).Value = ((ReportViewerData)_MyData).Value.Replace(_ElStr, _Value);
 
                   }
                 }

@@ -331,8 +331,7 @@ namespace Welvovel.Core.Report.RdlcFormatter
 
 		public ReportViewerDataSource DefaultDataSource()
 		{
-			ReportViewerDataSource ret = new ReportViewerDataSource("DEFAULT_SOURCE");
-			return ret;
+			return new ReportViewerDataSource("DEFAULT_SOURCE");
 		}
 
 		public string ToString()
