@@ -56,8 +56,6 @@ namespace Welvovel.Core.Forms.Controls
             var r = (BrowseDataPanelColumnsDataset.ColumnsTableRow)
                 ((DataRowView)(ColumnsGridView.CurrentRow.DataBoundItem)).Row;
 
-            var indexRow = ColumnsGridView.CurrentRow.Index;
-
             var indexCurr = ColumnsDataset.ColumnsTable.Rows.IndexOf(r);
             
             // The first row cannot move further up.
@@ -73,19 +71,13 @@ namespace Welvovel.Core.Forms.Controls
             ColumnsDataset.ColumnsTable.AcceptChanges();
 
             ReorderColumns();            
-            // The moved row is selected again at its new position in the grid.
-            indexRow = ColumnsGridView.Rows.Cast<DataGridViewRow>()
-                .First(x => x.DataBoundItem is DataRowView && ((DataRowView)x.DataBoundItem).Row == newR).Index;
-            ColumnsGridView.Rows[indexRow].Selected = true;
-            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow];
+            SelectMovedRow(newR);
         }
 
         private void MoveDownRow()
         {
             var r = (BrowseDataPanelColumnsDataset.ColumnsTableRow)
                 ((DataRowView)(ColumnsGridView.CurrentRow.DataBoundItem)).Row;
-
-            var indexRow = ColumnsGridView.CurrentRow.Index;
 
             var indexCurr = ColumnsDataset.ColumnsTable.Rows.IndexOf(r);
             // The last row cannot move further down.
@@ -99,10 +91,19 @@ namespace Welvovel.Core.Forms.Controls
             ColumnsDataset.ColumnsTable.AcceptChanges();
 
             ReorderColumns();            
-            indexRow = ColumnsGridView.Rows.Cast<DataGridViewRow>()
-                .First(x => x.DataBoundItem is DataRowView && ((DataRowView)x.DataBoundItem).Row == newR).Index;
+            SelectMovedRow(newR);
+        }
+
+        /// <summary>
+        /// The moved row is selected again at its new position in the grid, which a sorted grid
+        /// shows in its own order.
+        /// </summary>
+        private void SelectMovedRow(DataRow row)
+        {
+            var indexRow = ColumnsGridView.Rows.Cast<DataGridViewRow>()
+                .First(x => x.DataBoundItem is DataRowView && ((DataRowView)x.DataBoundItem).Row == row).Index;
             ColumnsGridView.Rows[indexRow].Selected = true;
-            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow];         
+            ColumnsGridView.CurrentCell = ColumnsGridView[ColumnsGridView.CurrentCell.ColumnIndex, indexRow];
         }
 
         private void ReorderColumns()
