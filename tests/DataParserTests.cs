@@ -27,7 +27,7 @@ namespace Welvovel.Tests
                 Assert.Equal("12345", DataParser.DECODE_COM_DEVICE("VISHAY_VT100", "+12345kg"));
                 Assert.Equal("0559", DataParser.DECODE_COM_DEVICE("KODA_K2", "ST,GS,NT0559.96  kg"));
                 Assert.Equal("3542", DataParser.DECODE_COM_DEVICE("VE2108", "\u0002+0035.42 k\r"));
-                Assert.Equal("0003,6031", DataParser.DECODE_COM_DEVICE("XK3190-C8", "\u00e2 +00036031  "));
+                Assert.Equal("000360,31", DataParser.DECODE_COM_DEVICE("XK3190-C8", "\u00e2 +000360.31  "));
                 Assert.Equal("----", DataParser.DECODE_COM_DEVICE("XK3190-C8", "00036031"));
                 Assert.Equal("1288599", DataParser.DECODE_COM_DEVICE("CAS_CI_200A", "\u0002ST,GS,N 1288599 kg\u0004"));
             }

@@ -479,11 +479,11 @@ namespace Protocols.Calsarel
                 // Without '+', the result is "----" rather than a number.
                 if (Data.Contains("+"))
                 {
-                    // Exactly 8 characters follow the first '+', and a comma is inserted after the
-                    // fourth of them. A shorter tail throws, and the empty catch then keeps
-                    // "0,00".
-                    Data = Data.Substring(Data.IndexOf('+') + 1, 8);
-                    S = string.Format("{0},{1}", Data.Substring(0, 4), Data.Substring(4, 4));
+                    // Six integer digits, a separator and two decimals follow the first '+'; the
+                    // separator becomes a comma. A shorter tail throws, and the empty catch then
+                    // keeps "0,00".
+                    Data = Data.Substring(Data.IndexOf('+') + 1, 9);
+                    S = string.Format("{0},{1}", Data.Substring(0, 6), Data.Substring(7, 2));
                 }
                 else
                     S = "----";
