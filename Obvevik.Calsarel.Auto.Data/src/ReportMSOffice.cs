@@ -51,25 +51,31 @@ namespace Obvevik.Calsarel.Auto.Data
 
             Microsoft.Office.Interop.Word.Application _app = new Microsoft.Office.Interop.Word.Application();
 
-            var documents = _app.Documents;
-            var document = documents.Add(Template: ref template_name);
-            // Defaults are replaced before columns, so a default wins over a column of the same
-            // name, and any "[Column]" inside a default value is filled in afterwards.
-            if (defaultValues != null) defaultValues.ToList().ForEach(delegate (KeyValuePair<string, string> _value)
+            try
             {
-                ReplaceWordValue(app: _app, Source: string.Format("[{0}]", _value.Key), Target: _value.Value);
-            });
-            ds.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(x =>
-            {
-                // A database null becomes an empty string, which blanks the placeholder.
-                ReplaceWordValue(app: _app, Source: string.Format("[{0}]", x.ColumnName), Target: ds.Tables[0].Rows[0][x].ToString());
-            });
+                var documents = _app.Documents;
+                var document = documents.Add(Template: ref template_name);
+                // Defaults are replaced before columns, so a default wins over a column of the same
+                // name, and any "[Column]" inside a default value is filled in afterwards.
+                if (defaultValues != null) defaultValues.ToList().ForEach(delegate (KeyValuePair<string, string> _value)
+                {
+                    ReplaceWordValue(app: _app, Source: string.Format("[{0}]", _value.Key), Target: _value.Value);
+                });
+                ds.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(x =>
+                {
+                    // A database null becomes an empty string, which blanks the placeholder.
+                    ReplaceWordValue(app: _app, Source: string.Format("[{0}]", x.ColumnName), Target: ds.Tables[0].Rows[0][x].ToString());
+                });
 
-            // Word quits before the file is opened, so the saved document is no longer held by
-            // this instance.
-            document.SaveAs2(FileName: target_name);
-            document.Close();
-            _app.Quit();
+                document.SaveAs2(FileName: target_name);
+                document.Close();
+            }
+            finally
+            {
+                // Word quits before the file is opened, so the saved document is no longer held by
+                // this instance. It quits on a failure too, dropping a document left unsaved.
+                _app.Quit(SaveChanges: false);
+            }
             try
             {
                 Process.Start((string)target_name);

@@ -129,35 +129,42 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (File.Exists(_reportpath.ToString()))
                     File.Delete(_reportpath.ToString());
 
-                // Documents.Add creates a new document based on the template, so the template file
-                // itself is never modified.
-                Document _doc = _app.Documents.Add(ref _templatepath);
+                try
+                {
+                    // Documents.Add creates a new document based on the template, so the template file
+                    // itself is never modified.
+                    Document _doc = _app.Documents.Add(ref _templatepath);
 
-                // Caller defaults are replaced before the query columns. If a key appears in both,
-                // the default wins, because its placeholder is already gone when the column value
-                // is applied.
-                if (defaultValues != null)
-                    defaultValues.ToList().ForEach(_value =>
+                    // Caller defaults are replaced before the query columns. If a key appears in both,
+                    // the default wins, because its placeholder is already gone when the column value
+                    // is applied.
+                    if (defaultValues != null)
+                        defaultValues.ToList().ForEach(_value =>
+                        {
+                            ReplaceWordValue(_app,
+                                string.Format("[{0}]", _value.Key),
+                                _value.Value);
+                        });
+
+                    // для отчета "Печать документа" загружаем данные из результата запросов
+                    DataSet _dataset = new SQLDataClass(ConnectionString).ExecuteFreeReport(entity, ObjectId);
+                    // Обработка данных
+                    _dataset.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(x =>
                     {
                         ReplaceWordValue(_app,
-                            string.Format("[{0}]", _value.Key),
-                            _value.Value);
+                            string.Format("[{0}]", x.ColumnName),
+                            _dataset.Tables[0].Rows[0][x].ToString()
+                        );
                     });
 
-                // для отчета "Печать документа" загружаем данные из результата запросов
-                DataSet _dataset = new SQLDataClass(ConnectionString).ExecuteFreeReport(entity, ObjectId);
-                // Обработка данных
-                _dataset.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(x =>
+                    _doc.SaveAs2(_reportpath);
+                    _doc.Close();
+                }
+                finally
                 {
-                    ReplaceWordValue(_app,
-                        string.Format("[{0}]", x.ColumnName),
-                        _dataset.Tables[0].Rows[0][x].ToString()
-                    );
-                });
-
-                _doc.SaveAs2(_reportpath);
-                _doc.Close();
-                _app.Quit();
+                    // Word quits on a failure too, dropping a document left unsaved.
+                    _app.Quit(SaveChanges: false);
+                }
                 // The saved file is opened with the shell's default handler after Word has quit,
                 // so the file is no longer held by this instance.
                 System.Diagnostics.Process.Start(_reportpath.ToString());
@@ -226,64 +233,73 @@ namespace Obvevik.Calsarel.Auto.Data
                     Directory.CreateDirectory(_directory);
                 if (File.Exists(_reportpath))
                     File.Delete(_reportpath);
-                // Excel works on a copy, and Save writes back into that copy, so the template
-                // stays unchanged.
-                File.Copy(_templatepath, _reportpath, true);
-
-                Workbook _wb = _xlApp.Workbooks.Open(_reportpath,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                    Type.Missing, Type.Missing
-                );
-
-                List<Worksheet> _sheets = new List<Worksheet>();
-                // A positive SheetNumber selects a single worksheet by its 1-based Index.
-                // Otherwise every worksheet in the workbook is filled.
-                if (entity.SheetNumber.IsValue && entity.SheetNumber.Value > 0)
-                    _sheets.Add(_wb.Sheets.OfType<Worksheet>().ToList().Find(x => x.Index == entity.SheetNumber.Value));
-                else
-                    _sheets.AddRange(_wb.Sheets.OfType<Worksheet>());
-                if (_sheets.Count == 0 )
+                try
                 {
-                    MessageBox.Show("Не найден лист для работы!", entity.Name?.Value ?? "Отчет");
-                    return;
-                }
+                    // Excel works on a copy, and Save writes back into that copy, so the template
+                    // stays unchanged.
+                    File.Copy(_templatepath, _reportpath, true);
 
-                DataSet _dataset = new SQLDataClass(ConnectionString).ExecuteFreeReport(entity, ObjectId);
+                    Workbook _wb = _xlApp.Workbooks.Open(_reportpath,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                        Type.Missing, Type.Missing
+                    );
 
-                // An empty or missing result is raised as an exception, so the user sees it
-                // through the catch message below. In that case the copied workbook is left
-                // unsaved.
-                if (_dataset != null && _dataset.Tables.Count > 0 && _dataset.Tables[0].Rows.Count > 0)
-                {
-                    _sheets.ForEach(_list =>
+                    List<Worksheet> _sheets = new List<Worksheet>();
+                    // A positive SheetNumber selects a single worksheet by its 1-based Index.
+                    // Otherwise every worksheet in the workbook is filled.
+                    if (entity.SheetNumber.IsValue && entity.SheetNumber.Value > 0)
+                        _sheets.Add(_wb.Sheets.OfType<Worksheet>().ToList().Find(x => x.Index == entity.SheetNumber.Value));
+                    else
+                        _sheets.AddRange(_wb.Sheets.OfType<Worksheet>());
+                    if (_sheets.Count == 0 )
                     {
-                        // Defaults are applied per sheet and before the data columns, for the same
-                        // precedence as in the Word path.
-                        if (defaultValues != null)
-                            defaultValues.ToList().ForEach(_value =>
+                        MessageBox.Show("Не найден лист для работы!", entity.Name?.Value ?? "Отчет");
+                        return;
+                    }
+
+                    DataSet _dataset = new SQLDataClass(ConnectionString).ExecuteFreeReport(entity, ObjectId);
+
+                    // An empty or missing result is raised as an exception, so the user sees it
+                    // through the catch message below. In that case the copied workbook is left
+                    // unsaved.
+                    if (_dataset != null && _dataset.Tables.Count > 0 && _dataset.Tables[0].Rows.Count > 0)
+                    {
+                        _sheets.ForEach(_list =>
+                        {
+                            // Defaults are applied per sheet and before the data columns, for the same
+                            // precedence as in the Word path.
+                            if (defaultValues != null)
+                                defaultValues.ToList().ForEach(_value =>
+                                {
+                                    _list.Cells.Replace(
+                                        string.Format("[{0}]", _value.Key),
+                                        _value.Value != null ? _value.Value.ToString() : "",
+                                        Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                                });
+
+                            _dataset.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(_column =>
                             {
                                 _list.Cells.Replace(
-                                    string.Format("[{0}]", _value.Key),
-                                    _value.Value != null ? _value.Value.ToString() : "",
+                                    string.Format("[{0}]", _column.Caption),
+                                    _dataset.Tables[0].Rows[0][_column] != null ? _dataset.Tables[0].Rows[0][_column].ToString() : "",
                                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                             });
-
-                        _dataset.Tables[0].Columns.OfType<DataColumn>().ToList().ForEach(_column =>
-                        {
-                            _list.Cells.Replace(
-                                string.Format("[{0}]", _column.Caption),
-                                _dataset.Tables[0].Rows[0][_column] != null ? _dataset.Tables[0].Rows[0][_column].ToString() : "",
-                                Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         });
-                    });
-                } else
-                    throw new Exception("Не смог получить данные по операции. Проверьте справочники");
+                    } else
+                        throw new Exception("Не смог получить данные по операции. Проверьте справочники");
 
-                _wb.Save();
-                _wb.Close();
-                _xlApp.Quit(); 
+                    _wb.Save();
+                    _wb.Close();
+                }
+                finally
+                {
+                    // Excel quits on a failure or an early return too; without alerts it drops a
+                    // workbook left unsaved instead of asking about it.
+                    _xlApp.DisplayAlerts = false;
+                    _xlApp.Quit();
+                }
                 System.Diagnostics.Process.Start(_reportpath);
             }
             catch (Exception ex)

@@ -12,6 +12,8 @@ namespace Microsoft.Office.Interop.Excel
   {
     public Workbooks Workbooks { get; } = new Workbooks();
 
+    public bool DisplayAlerts { get; set; } = true;
+
     public void Quit()
     {
     }

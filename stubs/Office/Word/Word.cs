@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Word
 
     public Selection Selection { get; }
 
-    public void Quit()
+    public void Quit(object SaveChanges = null)
     {
     }
   }
