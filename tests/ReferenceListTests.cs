@@ -128,8 +128,11 @@ namespace Welvovel.Tests
             Assert.Equal(driver.Name.Value, Value(frame, "dataGridView", "AutoNumber", "А" + u, "DriversList"));
 
             Pick(frame, "dataGridView", "AutoNumber", "Б" + u);
+            DataRow found = null;
+            ((BrowseDataAdapter)F(frame, "browseDataAdapter")).FindValueFinished += (s, e) => found = e.ReturnValue;
             Assert.Empty(Modal(((BrowseDataAdapter)F(frame, "browseDataAdapter")).ProcessFindValue, f => { Set(f, "iAutoNumber", "А" + u); Ok(f); }));
             Assert.Equal("А" + u, Convert.ToString(((DataRowView)((DataGridView)F(frame, "dataGridView")).CurrentRow.DataBoundItem)["AutoNumber"]));
+            Assert.Equal("А" + u, found["AutoNumber"]);
 
             Assert.Empty(Modal(() => Run(frame, "cmdUpdate"), f => { Set(f, "iAutoInfo", "Тягач"); Ok(f); }));
             string shown = null;

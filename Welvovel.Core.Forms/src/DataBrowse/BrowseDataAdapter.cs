@@ -338,10 +338,10 @@ namespace Welvovel.Core.Forms.DataBrowse
             }
 
             // This is set before NeedTermsChanged below because that method throws while
-            // isInitialize is false.
+            // isInitialize is false; after a failed step the terms are not asked for.
             isInitialize = ReturnValue;
 
-            if (IsEditedTermsOnInit)
+            if (IsEditedTermsOnInit && ReturnValue)
                 NeedTermsChanged();
 
             return ReturnValue;
@@ -383,9 +383,13 @@ namespace Welvovel.Core.Forms.DataBrowse
                     // Rows are copied into the grid's bound table with Clear, Merge and
                     // AcceptChanges rather than by replacing DataSource, so the binding and the
                     // designer columns stay. AcceptChanges leaves every merged row Unchanged.
+                    // A handler that filled the bound table itself already put the rows there.
                     dataTable = (DataTable)e.DataTable;
-                    ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember].Clear();
-                    ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember].Merge(dataTable);
+                    if (dataTable != ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember])
+                    {
+                        ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember].Clear();
+                        ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember].Merge(dataTable);
+                    }
                     ((DataSet)_GridView.DataSource).Tables[_GridView.DataMember].AcceptChanges();
                     //Применяем OrderCode сортировку к данным перед показом
                     if (!String.IsNullOrEmpty(OrderCode))
@@ -950,10 +954,10 @@ namespace Welvovel.Core.Forms.DataBrowse
                 
                 //Получим строку выбранную
                 DataGridViewSelectedRowCollection Rows = BrowseDataGridView.SelectedRows;
-                // e.ReturnValue is set only when the selected row's bound item is a DataRow
-                // itself.
-                if (Rows != null && Rows.Count > 0 && Rows[0].DataBoundItem is System.Data.DataRow)
-                    e.ReturnValue = Rows[0].DataBoundItem as System.Data.DataRow;
+                // e.ReturnValue is the data row behind the selected row, whether the grid binds
+                // DataRow or DataRowView items.
+                if (Rows != null && Rows.Count > 0)
+                    e.ReturnValue = GetDataRow<System.Data.DataRow>(Rows[0]);
             }
             catch (System.Exception exx)
             {
