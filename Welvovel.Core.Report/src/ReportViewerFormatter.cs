@@ -321,10 +321,11 @@ namespace Welvovel.Core.Report
                 Xml += "</Body>\n";
             }
             // When the page settings render to nothing, an A4 portrait page with 0.5cm margins is
-            // written instead.
+            // written instead. Otherwise the body width is written from the page width, so it ends
+            // up equal to the page width including the margins.
             string w = _Page.ToString();
             if (w != null && w.Trim().Length > 0)
-                Xml += w;
+                Xml += "<Width>" + _Page.Width.ToString().Replace(",", ".") + "cm</Width>\n" + w;
             else
             {
                 Xml += "<Width>21cm</Width>";

@@ -67,9 +67,8 @@ namespace Welvovel.Core.Report.RdlcFormatter
         public String ToString()
         {
             String _XMLString = "";
-            // The body width is written from the page width, outside the Page element, so it ends
-            // up equal to the page width including the margins.
-            _XMLString += ("<Width>" + _Width.ToString().Replace(",", ".") + "cm</Width>\n");
+            // The body width belongs to the element around the page (the report or a section),
+            // which writes it itself.
             _XMLString += "<Page>\n";
             _XMLString += ("<PageHeight>" + _Height.ToString().Replace(",", ".") + "cm</PageHeight>\n");
             _XMLString += ("<PageWidth>" + _Width.ToString().Replace(",", ".") + "cm</PageWidth>\n");

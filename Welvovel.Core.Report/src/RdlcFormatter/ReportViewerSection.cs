@@ -9,8 +9,8 @@ namespace Welvovel.Core.Report.RdlcFormatter
 	#region - Section -
 
 	/// <summary>
-	/// One report section: a body holding text and tables in insertion order, a width in inches and
-	/// page settings.
+	/// One report section: a body holding text and tables in insertion order, a width in centimetres
+	/// and page settings.
 	/// </summary>
 	public class ReportViewerSection
 	{
@@ -109,9 +109,9 @@ namespace Welvovel.Core.Report.RdlcFormatter
 			Section += "</ReportItems>";
 			Section += "<Style>" + ReportViewerStyle.DefaultBodyStyle().ToString() + "</Style>";
 			Section += "</Body>";
-			// Width is written in inches with a dot as the separator, no matter what the culture
-			// is.
-			Section += "<Width>" + this._Width.ToString().Replace(",", ".") + "in</Width>";
+			// Width is written in centimetres, the unit of the text lines, with a dot as the
+			// separator, no matter what the culture is.
+			Section += "<Width>" + this._Width.ToString().Replace(",", ".") + "cm</Width>";
 
 			Section += this._Page.ToString();
 			Section += "</ReportSection>\n";
