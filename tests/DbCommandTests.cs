@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Welvovel.Core.Data;
 using Welvovel.Core.DB;
@@ -19,7 +20,8 @@ namespace Welvovel.Tests
             DbCommand cmd = DbCommand.StoredProcedure("dbo.pInsertFreight",
                 new DbStoredProcedureParams("Id", DbParameterDirection.Output, id),
                 new DbStoredProcedureParams("Name", DbParameterDirection.Input, name),
-                new DbStoredProcedureParams("Amount", DbParameterDirection.InputOutput, amount));
+                new DbStoredProcedureParams("Amount", DbParameterDirection.InputOutput, amount),
+                new DbStoredProcedureParams("Note", DbParameterDirection.Input, new TString()));
             var sql = cmd.Command;
 
             Assert.Equal(CommandType.StoredProcedure, sql.CommandType);
@@ -27,6 +29,8 @@ namespace Welvovel.Tests
             Assert.Equal(ParameterDirection.Output, sql.Parameters["@Id"].Direction);
             Assert.Equal(ParameterDirection.Input, sql.Parameters["@Name"].Direction);
             Assert.Equal("Груз", sql.Parameters["@Name"].Value);
+            // SqlClient leaves out a parameter whose Value is null; an unset one goes as NULL.
+            Assert.Equal(DBNull.Value, sql.Parameters["@Note"].Value);
             Assert.Equal(ParameterDirection.InputOutput, sql.Parameters["@Amount"].Direction);
 
             sql.Parameters["@Id"].Value = 42L;

@@ -137,8 +137,8 @@ namespace Welvovel.Core.DB
                     {
                         SqlParameter parameter = new SqlParameter();
                         parameter.ParameterName = string.Format("@{0}", param.ParameterName);
-                        if (param.ParameterValue.IsValue)
-                            parameter.Value = param.ParameterValue.SqlValue;
+                        // A missing value is sent as DBNull: a null Value would leave the parameter out.
+                        parameter.Value = param.ParameterValue.IsValue ? param.ParameterValue.SqlValue : DBNull.Value;
                         parameter.DbType = param.SqlType;
                         if ((parameter.DbType == DbType.String) || (parameter.DbType == DbType.AnsiString))
                         {
