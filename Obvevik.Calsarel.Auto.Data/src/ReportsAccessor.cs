@@ -109,7 +109,6 @@ namespace Obvevik.Calsarel.Auto.Data
 
             try
             {
-                Microsoft.Office.Interop.Word.Application _app = new Microsoft.Office.Interop.Word.Application();
                 // Templates are resolved against the process's current directory, not the
                 // executable's folder. TemplatePath is relative to a "Reports" subfolder there.
                 object _templatepath = Path.Combine(Directory.GetCurrentDirectory(),
@@ -129,6 +128,9 @@ namespace Obvevik.Calsarel.Auto.Data
                 if (File.Exists(_reportpath.ToString()))
                     File.Delete(_reportpath.ToString());
 
+                // Word starts only once the output path is ready, so everything after this runs
+                // under the finally that quits it.
+                Microsoft.Office.Interop.Word.Application _app = new Microsoft.Office.Interop.Word.Application();
                 try
                 {
                     // Documents.Add creates a new document based on the template, so the template file
@@ -213,8 +215,6 @@ namespace Obvevik.Calsarel.Auto.Data
 
             try
             {
-                Microsoft.Office.Interop.Excel.Application _xlApp = new Microsoft.Office.Interop.Excel.Application();
-
                 string _templatepath = Path.Combine(Directory.GetCurrentDirectory(),
                     "Reports",
                     entity.TemplatePath.Value
@@ -233,6 +233,9 @@ namespace Obvevik.Calsarel.Auto.Data
                     Directory.CreateDirectory(_directory);
                 if (File.Exists(_reportpath))
                     File.Delete(_reportpath);
+                // Excel starts only once the output path is ready, so everything after this runs
+                // under the finally that quits it.
+                Microsoft.Office.Interop.Excel.Application _xlApp = new Microsoft.Office.Interop.Excel.Application();
                 try
                 {
                     // Excel works on a copy, and Save writes back into that copy, so the template
